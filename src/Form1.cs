@@ -38,6 +38,19 @@ namespace aes_rijndael
             set { overwrite_mode = value; }
         }
 
+        /// <summary>上書き時のダイアログ状態（OverWriteModeの値）</summary>
+        public enum OverWrite
+        {
+            /// <summary>このファイルを上書きする（次も確認する）</summary>
+            Overwrite,
+            /// <summary>このファイルと残りをすべて上書きする</summary>
+            Skip,
+            /// <summary>このファイルは上書きしない（次も確認する）</summary>
+            Confirm,
+            /// <summary>残りの処理を中止する</summary>
+            Cancel
+        }
+
         /// <summary>ファイルの新規作成か、上書き修正かを判別する変数</summary>
         private static bool cryptoflag;
 
