@@ -83,6 +83,7 @@ namespace aes_rijndael
 				form1.progressBar1.Visible = false;
 				form1.progressBar2.Visible = false;
 				opdata.ApplicationClose((bool)form1.GetOptionData("SoftClose_check"));
+				base.Close(); //隠しただけのフォームはMonoでメイン画面を無効のまま残すので閉じる
 				
 			} else if (form1.CryptoMode == true){ //暗号モードの場合
 				if(PasswordTextBox.Text != RePasswordTextbox.Text) { //パスワードが一致しなかった場合。
@@ -126,6 +127,7 @@ namespace aes_rijndael
 						form1.progressBar1.Visible = false;
 						form1.progressBar2.Visible = false;
 						opdata.ApplicationClose((bool)form1.GetOptionData("SoftClose_check"));
+						base.Close(); //隠しただけのフォームはMonoでメイン画面を無効のまま残すので閉じる
 					}
 					
 				}//if end
@@ -194,6 +196,7 @@ namespace aes_rijndael
 							form1.progressBar1.Visible = false;
 							form1.progressBar2.Visible = false;
 							opdata.ApplicationClose((bool)form1.GetOptionData("SoftClose_check"));
+							base.Close(); //隠しただけのフォームはMonoでメイン画面を無効のまま残すので閉じる
 						}//if end
 					}//if end
 					return;
@@ -231,6 +234,7 @@ namespace aes_rijndael
 					form1.progressBar1.Visible = false;
 					form1.progressBar2.Visible = false;
 					opdata.ApplicationClose((bool)form1.GetOptionData("SoftClose_check"));
+					base.Close(); //隠しただけのフォームはMonoでメイン画面を無効のまま残すので閉じる
 				}
 				
 			}//if end

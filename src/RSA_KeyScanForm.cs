@@ -236,6 +236,8 @@ namespace aes_rijndael
                 }
             }
 
+            //隠しただけのフォームはMonoでメイン画面を無効のまま残すので閉じる
+            this.Close();
         }//OK_Button_Click end
 
 
