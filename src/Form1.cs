@@ -1167,6 +1167,7 @@ namespace aes_rijndael
             if (result == DialogResult.OK)
             {
                 label4.Text = "鍵を作成中…";
+                label4.Visible = true;
                 progressBar1.Visible = true;
 
                 //鍵ペアを生成する
@@ -1174,8 +1175,7 @@ namespace aes_rijndael
 
             }
 
-            // label4 is hidden here, but nothing in this handler makes it visible, so its text is
-            // shown only if it was already visible.
+            // label4 and progressBar1, shown while the keys are made, are hidden again here.
             this.label4.Visible = false;
             this.progressBar1.Visible = false;
 
