@@ -74,8 +74,9 @@ namespace Security.Tests
             var handled = new HashSet<Form>();
             var unexpected = new List<string>();
             int next = 0;
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
+            //MonoのTimerは自分のTickの中では鳴らないので、入れ子のダイアログ用に複数用意する
+            var timers = Enumerable.Range(0, 4).Select(i => new Timer { Interval = 50 }).ToList();
+            EventHandler tick = (s, e) =>
             {
                 Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f != Form && !handled.Contains(f));
                 if (top == null)
@@ -93,15 +94,18 @@ namespace Security.Tests
                     top.Close();
                 }
             };
-            timer.Start();
+            foreach (Timer timer in timers)
+            {
+                timer.Tick += tick;
+                timer.Start();
+            }
             try
             {
                 action();
             }
             finally
             {
-                timer.Stop();
-                timer.Dispose();
+                timers.ForEach(t => t.Dispose());
             }
             Assert.Empty(unexpected);
             Assert.Equal(answers.Length, next);

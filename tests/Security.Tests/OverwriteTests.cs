@@ -1,0 +1,62 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using aes_rijndael;
+using Xunit;
+
+namespace Security.Tests
+{
+    public class OverwriteTests
+    {
+        [Fact]
+        public void EachOverwriteAnswerDoesWhatTheLoopsExpect()
+        {
+            using (var ui = new Ui())
+            {
+                ui.Get<RadioButton>("txtPASSradioButton2").Checked = true;
+                string[] files = new[] { "a.txt", "b.txt", "c.txt", "d.txt" }.Select(n => ui.File(n, 40)).ToArray();
+                string[] encs = files.Select(f => Path.ChangeExtension(f, ".enc")).ToArray();
+                foreach (string enc in encs)
+                {
+                    File.WriteAllText(enc, "old");
+                }
+                var asked = new List<string>();
+                Func<string, Action<Form>> answer = button => f =>
+                {
+                    asked.Add(((OverWriteMessageForm)f).textBox1.Text);
+                    Ui.Get<Button>(f, button).PerformClick();
+                };
+                Action<Form> password = f =>
+                {
+                    var form = (AES_PasswordScanForm)f;
+                    form.PasswordTextBox.Text = form.RePasswordTextbox.Text = "secret1";
+                    form.OK_Button.PerformClick();
+                };
+
+                //a：いいえ（残す）、b：上書き、c：すべて上書き、d：確認せずに上書き
+                ui.SetList(files);
+                ui.Run(() => ui.Get<Button>("EncryptoButton").PerformClick(), password,
+                    answer("NoButton"), answer("OverWriteButton"), answer("AllOverWriteButton"), ui.Msg());
+                Assert.Equal(files.Take(3), asked);
+                Assert.Equal("old", File.ReadAllText(encs[0]));
+                Assert.All(encs.Skip(1), enc => Assert.NotEqual("old", File.ReadAllText(enc)));
+                Assert.Equal(new[] { files[0], encs[1], encs[2], encs[3] }, ui.List().OrderBy(p => p));
+
+                //キャンセル：残りを処理しない
+                var before = encs.Select(File.ReadAllBytes).ToArray();
+                ui.SetList(files);
+                ui.Run(() => ui.Get<Button>("EncryptoButton").PerformClick(), password, answer("Cancel_Button"));
+                Assert.Equal(before, encs.Select(File.ReadAllBytes));
+
+                //復号でタイトルバーの閉じるボタン：キャンセルと同じで、暗号ファイルも消さない
+                byte[] original = File.ReadAllBytes(files[1]);
+                ui.SetList(encs[1]);
+                ui.Run(() => ui.Get<Button>("DecryptoButton").PerformClick(), password, f => f.Close());
+                Assert.Equal(original, File.ReadAllBytes(files[1]));
+                Assert.True(File.Exists(encs[1]));
+            }
+        }
+    }
+}
