@@ -247,9 +247,8 @@ namespace aes_rijndael
 
                 //アプリケーションを常に最新状態に保つみたいだが。説明を見る限りでは意味はなさそうな。
                 System.Windows.Forms.Application.DoEvents();
-                // Progress is computed from i before the item is counted, so the bar reaches
-                // (n-1)*100/n at most; for example with 4 files it ends at 75 before being hidden.
-                this.progressBar1.Value = i * 100 / ogk1;
+                // Progress counts the item just handled, so the bar reaches 100 with the last file.
+                this.progressBar1.Value = (i + 1) * 100 / ogk1;
             }
 
             //最後のほうで強制的に進捗バーの表示状態を0％にする
