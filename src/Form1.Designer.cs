@@ -318,6 +318,7 @@ namespace aes_rijndael
             this.toolTip1.SetToolTip(this.ItemlistView, "ここにファイルをドラッグアンドドロップをしてください");
             this.ItemlistView.UseCompatibleStateImageBehavior = false;
             this.ItemlistView.View = System.Windows.Forms.View.Details;
+            this.ItemlistView.ColumnClick += new System.Windows.Forms.ColumnClickEventHandler(this.ItemlistView_ColumnClick);
             this.ItemlistView.DragDrop += new System.Windows.Forms.DragEventHandler(this.ItemlistView_DragDrop);
             this.ItemlistView.DragEnter += new System.Windows.Forms.DragEventHandler(this.ItemlistView_DragEnter);
             this.ItemlistView.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ItemlistView_KeyDown);
