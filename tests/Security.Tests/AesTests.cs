@@ -9,15 +9,6 @@ namespace Security.Tests
 {
     public class AesTests
     {
-        /// <summary>パスワード入力フォームに入力してOKを押す</summary>
-        static Action<Form> Password(string password, string again) => f =>
-        {
-            var form = (AES_PasswordScanForm)f;
-            form.PasswordTextBox.Text = password;
-            form.RePasswordTextbox.Text = again;
-            form.OK_Button.PerformClick();
-        };
-
         [Fact]
         public void PasswordEncryptThenDecryptByEnterGivesTheSameBytesBack()
         {
@@ -28,7 +19,7 @@ namespace Security.Tests
                 ui.SetList(big, small);
                 ui.Get<RadioButton>("txtPASSradioButton2").Checked = true;
 
-                ui.Run(() => ui.Get<Button>("EncryptoButton").PerformClick(), Password("secret1", "secret1"), ui.Msg());
+                ui.Run(() => ui.Get<Button>("EncryptoButton").PerformClick(), Ui.Password("secret1"), ui.Msg());
 
                 string bigEnc = Path.ChangeExtension(big, ".enc"), smallEnc = Path.ChangeExtension(small, ".enc");
                 Assert.Equal(new[] { bigEnc, smallEnc }, ui.List().OrderBy(p => p));
@@ -64,8 +55,8 @@ namespace Security.Tests
 
                 ui.Run(() => ui.Get<Button>("EncryptoButton").PerformClick(), f =>
                 {
-                    Password("abc", "abc")(f);
-                    Password("secret1", "secret2")(f);
+                    Ui.Password("abc", "abc")(f);
+                    Ui.Password("secret1", "secret2")(f);
                     ((AES_PasswordScanForm)f).Cancel_Button.PerformClick();
                 }, ui.Msg(), ui.Msg());
 
@@ -83,9 +74,9 @@ namespace Security.Tests
                 string a = ui.File("a.txt", 50), b = ui.File("b.txt", 60);
                 ui.Get<RadioButton>("txtPASSradioButton2").Checked = true;
                 ui.SetList(a);
-                ui.Run(() => ui.Get<Button>("EncryptoButton").PerformClick(), Password("password1", "password1"), ui.Msg());
+                ui.Run(() => ui.Get<Button>("EncryptoButton").PerformClick(), Ui.Password("password1"), ui.Msg());
                 ui.SetList(b);
-                ui.Run(() => ui.Get<Button>("EncryptoButton").PerformClick(), Password("password2", "password2"), ui.Msg());
+                ui.Run(() => ui.Get<Button>("EncryptoButton").PerformClick(), Ui.Password("password2"), ui.Msg());
                 File.Delete(a);
                 File.Delete(b);
                 string aEnc = Path.ChangeExtension(a, ".enc"), bEnc = Path.ChangeExtension(b, ".enc");
@@ -95,7 +86,7 @@ namespace Security.Tests
                 string c = ui.File("c.txt", 70);
                 ui.SetList(aEnc, c);
                 MessageForm list = null;
-                ui.Run(() => ui.Get<Button>("EncryptoButton").PerformClick(), Password("password1", "password1"), ui.Msg(),
+                ui.Run(() => ui.Get<Button>("EncryptoButton").PerformClick(), Ui.Password("password1"), ui.Msg(),
                     f => { list = (MessageForm)f; f.Close(); });
                 Assert.Contains("既に暗号化されたファイル：\r\n" + aEnc, list.textBox1.Text);
                 Assert.Contains("暗号化されてたファイルが 1 個ありました。", list.textBox2.Text);
@@ -103,7 +94,7 @@ namespace Security.Tests
 
                 //パスワード違いのファイルは書き出されずに「鍵が間違っているファイル」に出る
                 ui.SetList(aEnc, bEnc);
-                ui.Run(() => ui.Get<Button>("DecryptoButton").PerformClick(), Password("password1", ""), ui.Msg(),
+                ui.Run(() => ui.Get<Button>("DecryptoButton").PerformClick(), Ui.Password("password1", ""), ui.Msg(),
                     f => { list = (MessageForm)f; f.Close(); });
                 Assert.Equal("以下のファイルが処理できませんでした。", list.label1.Text);
                 Assert.Contains("鍵が間違っているファイル：\r\n" + bEnc, list.textBox1.Text);

@@ -19,14 +19,6 @@ namespace Security.Tests
             });
         }
 
-        static Action<Form> Password(Action<AES_PasswordScanForm> look = null) => f =>
-        {
-            var form = (AES_PasswordScanForm)f;
-            look?.Invoke(form);
-            form.PasswordTextBox.Text = form.RePasswordTextbox.Text = "secret1";
-            form.OK_Button.PerformClick();
-        };
-
         [Fact]
         public void OutputFolderDeletionAndShownPasswordApplyToTheNextRunAndAreKept()
         {
@@ -51,14 +43,14 @@ namespace Security.Tests
                 char shown = '*';
                 ui.Get<RadioButton>("txtPASSradioButton2").Checked = true;
                 ui.SetList(file);
-                ui.Run(() => ui.Get<Button>("EncryptoButton").PerformClick(), Password(f => shown = f.PasswordTextBox.PasswordChar), ui.Msg());
+                ui.Run(() => ui.Get<Button>("EncryptoButton").PerformClick(), Ui.Password("secret1", look: f => shown = f.PasswordTextBox.PasswordChar), ui.Msg());
                 Assert.Equal('\0', shown);
                 Assert.False(File.Exists(file));
                 Assert.True(File.Exists(Path.Combine(outDir, "a.enc")));
                 Assert.Equal(new[] { outDir + "\\a.enc" }, ui.List());
 
                 //復号：既定では暗号ファイルの隣に作り、暗号ファイルは消す
-                ui.Run(() => ui.Get<Button>("DecryptoButton").PerformClick(), Password(), ui.Msg());
+                ui.Run(() => ui.Get<Button>("DecryptoButton").PerformClick(), Ui.Password("secret1"), ui.Msg());
                 Assert.Equal(bytes, File.ReadAllBytes(Path.Combine(outDir, "a.txt")));
                 Assert.False(File.Exists(Path.Combine(outDir, "a.enc")));
             }
@@ -82,9 +74,9 @@ namespace Security.Tests
                 string file = ui.File("a.txt", 20);
                 ui.Get<RadioButton>("txtPASSradioButton2").Checked = true;
                 ui.SetList(file);
-                ui.Run(() => ui.Get<Button>("EncryptoButton").PerformClick(), Password(), ui.Msg());
+                ui.Run(() => ui.Get<Button>("EncryptoButton").PerformClick(), Ui.Password("secret1"), ui.Msg());
                 File.Delete(file);
-                ui.Run(() => ui.Get<Button>("DecryptoButton").PerformClick(), Password(), ui.Msg());
+                ui.Run(() => ui.Get<Button>("DecryptoButton").PerformClick(), Ui.Password("secret1"), ui.Msg());
                 Assert.True(File.Exists(file));
                 Assert.True(File.Exists(Path.ChangeExtension(file, ".enc")));
 

@@ -28,12 +28,7 @@ namespace Security.Tests
                     asked.Add(((OverWriteMessageForm)f).textBox1.Text);
                     Ui.Get<Button>(f, button).PerformClick();
                 };
-                Action<Form> password = f =>
-                {
-                    var form = (AES_PasswordScanForm)f;
-                    form.PasswordTextBox.Text = form.RePasswordTextbox.Text = "secret1";
-                    form.OK_Button.PerformClick();
-                };
+                Action<Form> password = Ui.Password("secret1");
 
                 //a：いいえ（残す）、b：上書き、c：すべて上書き、d：確認せずに上書き
                 ui.SetList(files);

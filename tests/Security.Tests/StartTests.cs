@@ -12,7 +12,7 @@ namespace Security.Tests
             {
                 Assert.True(ui.Form.Visible);
                 Assert.NotNull(ui.Form.Icon);
-                Assert.Equal(1, ui.Get<ImageList>("imageList1").Images.Count);
+                Assert.Single(ui.Get<ImageList>("imageList1").Images);
                 Assert.Equal("keylock01-012.gif", ui.Get<ImageList>("imageList1").Images.Keys[0]);
                 Assert.True(ui.Get<RadioButton>("USBradioButton1").Checked);
                 Assert.Equal("ファイル数：0", ui.Get<Label>("label3").Text);

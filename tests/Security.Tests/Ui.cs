@@ -68,6 +68,16 @@ namespace Security.Tests
             f.DialogResult = result;
         };
 
+        /// <summary>パスワード入力フォームに入力してOKを押す（lookでは入力前のフォームを調べる）</summary>
+        public static Action<Form> Password(string password, string again = null, Action<AES_PasswordScanForm> look = null) => f =>
+        {
+            var form = (AES_PasswordScanForm)f;
+            look?.Invoke(form);
+            form.PasswordTextBox.Text = password;
+            form.RePasswordTextbox.Text = again ?? password;
+            form.OK_Button.PerformClick();
+        };
+
         /// <summary>actionを実行し、その間に開いたダイアログへ順にanswersで答える</summary>
         public void Run(Action action, params Action<Form>[] answers)
         {
