@@ -89,14 +89,14 @@ namespace aes_rijndael
                 return check_flag;
             }
             //隠しファイル
-            else if (File.GetAttributes(filepath) == FileAttributes.Hidden)
+            else if ((File.GetAttributes(filepath) & FileAttributes.Hidden) == FileAttributes.Hidden)
             {
                 hiddenfile_que.Enqueue(filepath);
                 check_flag = false;
                 return check_flag;
             }
             //システムファイル
-            else if (File.GetAttributes(filepath) == FileAttributes.System)
+            else if ((File.GetAttributes(filepath) & FileAttributes.System) == FileAttributes.System)
             {
                 sysfile_que.Enqueue(filepath);
                 check_flag = false;
@@ -157,7 +157,7 @@ namespace aes_rijndael
                 return check_flag;
             }
             //隠しファイルか
-            else if (File.GetAttributes(filepath) == FileAttributes.Hidden)
+            else if ((File.GetAttributes(filepath) & FileAttributes.Hidden) == FileAttributes.Hidden)
             {
                 hiddenfile_que.Enqueue(filepath);
                 check_flag = false;
@@ -176,7 +176,7 @@ namespace aes_rijndael
         //正常に暗号化されているかどうかをチェックする
         public void EncryptedMessageShow(int cryptofile_length)
         {
-            int err_sum = encfile_que.Count + sysfile_que.Count + notfoundfile_que.Count + openfile_que.Count +notaccessfile_que.Count + namemachfile_que.Count + outofmemoryfile_que.Count + notmachkeyfile_que.Count + hiddenfile_que.Count;
+            int err_sum = encfile_que.Count + sysfile_que.Count + notfoundfile_que.Count + openfile_que.Count +notaccessfile_que.Count + namemachfile_que.Count + outofmemoryfile_que.Count + notmachkeyfile_que.Count + hiddenfile_que.Count + bcffile_que.Count;
             //チェック項目
             if (encfile_que.Count == cryptofile_length)
             {
@@ -221,7 +221,7 @@ namespace aes_rijndael
         //正常に復号化されているかどうかをチェックする
         public void DecryptedMessageShow(int cryptofile_length)
         {
-            int err_sum = notfoundfile_que.Count + notencfile_que.Count + notaccessfile_que.Count + notmachkeyfile_que.Count + openfile_que.Count;
+            int err_sum = notfoundfile_que.Count + notencfile_que.Count + notaccessfile_que.Count + notmachkeyfile_que.Count + openfile_que.Count + hiddenfile_que.Count;
             if (notencfile_que.Count == cryptofile_length)
             {
                 MessageBox.Show("暗号化されているファイルがありません。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -399,6 +399,7 @@ namespace aes_rijndael
                 messageform.textBox2.Text += "隠しファイルが " + q + " 個ありました。" + "\r\n";
             }
             messageform.ShowDialog();
+            messageform.Dispose();
         }
     }
 }

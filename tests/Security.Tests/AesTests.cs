@@ -82,14 +82,16 @@ namespace Security.Tests
                 string aEnc = Path.ChangeExtension(a, ".enc"), bEnc = Path.ChangeExtension(b, ".enc");
                 byte[] bEncBytes = File.ReadAllBytes(bEnc);
 
-                //既に.encのファイルは暗号化されずに一覧に出る
-                string c = ui.File("c.txt", 70);
-                ui.SetList(aEnc, c);
+                //既に.encのファイルと、読み取り専用でもある隠しファイルは暗号化されずに一覧に出る
+                string c = ui.File("c.txt", 70), hidden = ui.File(".hidden.txt", 10);
+                File.SetAttributes(hidden, FileAttributes.ReadOnly);
+                ui.SetList(aEnc, c, hidden);
                 MessageForm list = null;
                 ui.Run(() => ui.Get<Button>("EncryptoButton").PerformClick(), Ui.Password("password1"), ui.Msg(),
                     f => { list = (MessageForm)f; f.Close(); });
                 Assert.Contains("既に暗号化されたファイル：\r\n" + aEnc, list.textBox1.Text);
                 Assert.Contains("暗号化されてたファイルが 1 個ありました。", list.textBox2.Text);
+                Assert.Contains("隠しファイル：\r\n" + hidden, list.textBox1.Text);
                 File.Delete(c);
 
                 //パスワード違いのファイルは書き出されずに「鍵が間違っているファイル」に出る
