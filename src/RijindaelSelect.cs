@@ -37,7 +37,7 @@ namespace aes_rijndael
 
             FileInfo info = new FileInfo(filepath);
             long newlength = info.Length;
-            form1.progressBar2.Maximum = (int)newlength;
+            form1.progressBar2.Maximum = 100;//2GBを超えるファイルもintに収まるように百分率で表示する
 
             FileStream writefile = new FileStream(cryptopath, FileMode.Create, FileAccess.Write);
 
@@ -46,17 +46,17 @@ namespace aes_rijndael
                 writefile.Write(ivByte, 0, ivByte.Length);
                 writefile.Write(ext2byte, 0, ext2byte.Length);
 
-                BinaryReader readfile = new BinaryReader(File.Open(filepath, FileMode.Open));
+                BinaryReader readfile = new BinaryReader(File.OpenRead(filepath));
 
                 try
                 {
-                    int int_progressbar_value = 0;
+                    long int_progressbar_value = 0;
                     while(newlength > 0)
                     {
                         readbuf = readfile.ReadBytes(10000);//10000byteずつ読み込む
                         newlength -= readbuf.Length;
                         int_progressbar_value += readbuf.Length;
-                        form1.progressBar2.Value = int_progressbar_value;
+                        form1.progressBar2.Value = (int)(int_progressbar_value * 100 / info.Length);
                         readbuf = encryptor.TransformFinalBlock(readbuf, 0, readbuf.Length);
                         writefile.Write(readbuf, 0, readbuf.Length);//10000byteずつ書き込む
                         Application.DoEvents();
@@ -95,7 +95,7 @@ namespace aes_rijndael
             try
             {
                 long naigaibunn = readfile.Length;
-                form1.progressBar2.Maximum = (int)naigaibunn;
+                form1.progressBar2.Maximum = 100;//2GBを超えるファイルもintに収まるように百分率で表示する
                 readfile.Seek(0, SeekOrigin.Begin);
                 readfile.Read(ivByte, 0, ivByte.Length);
                 readfile.Seek(0, SeekOrigin.Current);
@@ -138,7 +138,7 @@ namespace aes_rijndael
                     FileStream writefile = new FileStream(cryptopath, FileMode.Create, FileAccess.Write);
                     try
                     {
-                        int int_progressbar_value = 0;
+                        long int_progressbar_value = 0;
                         while (naigaibunn > 0)
                         {
                             if (naigaibunn >= 10016)
@@ -155,7 +155,7 @@ namespace aes_rijndael
 
                             naigaibunn -= writebuf.Length;
                             int_progressbar_value += writebuf.Length;
-                            form1.progressBar2.Value = int_progressbar_value;
+                            form1.progressBar2.Value = (int)(int_progressbar_value * 100 / readfile.Length);
                             writebuf = decryptor.TransformFinalBlock(writebuf, 0, writebuf.Length);
                             writefile.Write(writebuf, 0, writebuf.Length);
                             Application.DoEvents();
@@ -199,7 +199,7 @@ namespace aes_rijndael
 
             FileInfo info = new FileInfo(filepath);
             long newlength = info.Length;
-            form1.progressBar2.Maximum = (int)newlength;
+            form1.progressBar2.Maximum = 100;//2GBを超えるファイルもintに収まるように百分率で表示する
 
             ICryptoTransform encryptor = aes.CreateEncryptor(aes.Key, aes.IV);
             ext2byte = encryptor.TransformFinalBlock(ext2byte, 0, ext2byte.Length);//拡張子が書き込まれたバイト配列
@@ -212,17 +212,17 @@ namespace aes_rijndael
                 writefile.Write(ext2byte, 0, ext2byte.Length);
                 writefile.Write(aeskeybyte, 0, aeskeybyte.Length);
 
-                BinaryReader readfile = new BinaryReader(File.Open(filepath, FileMode.Open));
+                BinaryReader readfile = new BinaryReader(File.OpenRead(filepath));
 
                 try
                 {
-                    int int_progressbar_value = 0;
+                    long int_progressbar_value = 0;
                     while(newlength > 0)
                     {
                         readbuf = readfile.ReadBytes(10000);//10000byteずつ読み込む
                         newlength -= readbuf.Length;
                         int_progressbar_value += readbuf.Length;
-                        form1.progressBar2.Value = int_progressbar_value;
+                        form1.progressBar2.Value = (int)(int_progressbar_value * 100 / info.Length);
                         readbuf = encryptor.TransformFinalBlock(readbuf, 0, readbuf.Length);
                         writefile.Write(readbuf, 0, readbuf.Length);//10000byteずつ書き込む
                         Application.DoEvents();
@@ -263,7 +263,7 @@ namespace aes_rijndael
             try
             {
                 long naigaibunn = readfile.Length; 
-                form1.progressBar2.Maximum = (int)naigaibunn;
+                form1.progressBar2.Maximum = 100;//2GBを超えるファイルもintに収まるように百分率で表示する
                 readfile.Seek(0, SeekOrigin.Begin);
                 readfile.Read(ivByte, 0, ivByte.Length);
                 readfile.Seek(0, SeekOrigin.Current);
@@ -310,7 +310,7 @@ namespace aes_rijndael
                     FileStream writefile = new FileStream(cryptopath, FileMode.Create, FileAccess.Write);
                     try
                     {
-                        int int_progressbar_value = 0;
+                        long int_progressbar_value = 0;
                         while (naigaibunn > 0)
                         {
                             if (naigaibunn >= 10016)
@@ -327,7 +327,7 @@ namespace aes_rijndael
 
                             naigaibunn -= readbuf.Length;
                             int_progressbar_value += readbuf.Length;
-                            form1.progressBar2.Value = int_progressbar_value;
+                            form1.progressBar2.Value = (int)(int_progressbar_value * 100 / readfile.Length);
                             readbuf = decryptor.TransformFinalBlock(readbuf, 0, readbuf.Length);
                             writefile.Write(readbuf, 0, readbuf.Length);
                             Application.DoEvents();

@@ -94,13 +94,18 @@ namespace Security.Tests
                 Assert.Contains("隠しファイル：\r\n" + hidden, list.textBox1.Text);
                 File.Delete(c);
 
-                //パスワード違いのファイルは書き出されずに「鍵が間違っているファイル」に出る
-                ui.SetList(aEnc, bEnc);
+                //パスワード違いのファイルは、2GBを超えていても書き出されずに「鍵が間違っているファイル」に出る
+                string huge = Path.Combine(ui.Dir, "huge.enc");
+                using (var stream = File.Create(huge))
+                {
+                    stream.SetLength(3L << 30);
+                }
+                ui.SetList(aEnc, bEnc, huge);
                 ui.Run(() => ui.Get<Button>("DecryptoButton").PerformClick(), Ui.Password("password1", ""), ui.Msg(),
                     f => { list = (MessageForm)f; f.Close(); });
                 Assert.Equal("以下のファイルが処理できませんでした。", list.label1.Text);
                 Assert.Contains("鍵が間違っているファイル：\r\n" + bEnc, list.textBox1.Text);
-                Assert.Contains("鍵が間違っているファイルが 1 個ありました。", list.textBox2.Text);
+                Assert.Contains("鍵が間違っているファイルが 2 個ありました。", list.textBox2.Text);
                 Assert.True(File.Exists(a));
                 Assert.False(File.Exists(b));
                 Assert.Equal(bEncBytes, File.ReadAllBytes(bEnc));
