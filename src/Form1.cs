@@ -990,6 +990,7 @@ namespace aes_rijndael
                         }
                         else if (overwrite_mode == 2)
                         {
+                            overwrite_mode = 0;//「いいえ」は前のファイルだけに効かせる
                             overwrite = File.Exists(ogk3);
                         }
                         else if (overwrite_mode == 3)

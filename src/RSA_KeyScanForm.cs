@@ -281,8 +281,9 @@ namespace aes_rijndael
                     if (form1.NameMatchFileChecker(test, filelist, i))
                     {
                         // Each mode decides whether the overwrite prompt appears for this file.
-                        // Mode 0 and mode 2 ask only if the target exists. Mode 1 never asks. Mode
-                        // 3 stops the batch.
+                        // Mode 0 and mode 2 ask only if the target exists, and mode 2 (the last
+                        // file kept) turns back into mode 0. Mode 1 never asks. Mode 3 stops the
+                        // batch.
                         if (form1.OverWriteMode == 0)
                         {
                             //ファイルが存在しているか
@@ -295,6 +296,7 @@ namespace aes_rijndael
                         }
                         else if (form1.OverWriteMode == 2)
                         {
+                            form1.OverWriteMode = 0;
                             OverWrite_Flag = System.IO.File.Exists(test);
                         }
                         else if (form1.OverWriteMode == 3)

@@ -117,6 +117,7 @@ namespace aes_rijndael
                 }
                 else if (form1.OverWriteMode == (int)Form1.OverWrite.Confirm)
                 {
+                    form1.OverWriteMode = (int)Form1.OverWrite.Overwrite;//「いいえ」は前のファイルだけに効かせる
                     overWrite = File.Exists(cryptopath);
                 }
                 else if (form1.OverWriteMode == (int)Form1.OverWrite.Cancel)
@@ -288,6 +289,7 @@ namespace aes_rijndael
                 }
                 else if (form1.OverWriteMode == (int)Form1.OverWrite.Confirm)
                 {
+                    form1.OverWriteMode = (int)Form1.OverWrite.Overwrite;//「いいえ」は前のファイルだけに効かせる
                     overWrite = File.Exists(cryptopath);
                 }
                 else if (form1.OverWriteMode == (int)Form1.OverWrite.Cancel)

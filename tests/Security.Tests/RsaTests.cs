@@ -23,6 +23,9 @@ namespace Security.Tests
             Ui.Get<Button>(f, "OK_Button").PerformClick();
         };
 
+        /// <summary>上書き確認に「いいえ」で答える</summary>
+        static readonly Action<Form> No = f => Ui.Get<Button>(f, "NoButton").PerformClick();
+
         [Fact]
         public void KeyPairIsWrittenAndAnExistingPairIsKeptUnlessYes()
         {
@@ -79,24 +82,24 @@ namespace Security.Tests
                 Assert.Equal("ファイルが暗号化されました。", ui.Messages.Last());
                 string bigEnc = Path.ChangeExtension(big, ".enc"), smallEnc = Path.ChangeExtension(small, ".enc");
                 Assert.Equal(new[] { bigEnc, smallEnc }, ui.List().OrderBy(p => p));
-                File.Delete(big);
                 File.Delete(small);
 
                 //別の鍵ペアの秘密鍵では何も書き出さない
                 ui.Run(() => ui.Get<Button>("RSA_DecryptoButton").PerformClick(), Key(Path.Combine(other, "秘密鍵.private")), ui.Msg());
                 Assert.Equal("指定の鍵で復号できるファイルがありませんでした。", ui.Messages.Last());
-                Assert.False(File.Exists(big) || File.Exists(small));
+                Assert.False(File.Exists(small));
 
                 //公開鍵は復号に使えない
                 ui.Run(() => ui.Get<Button>("RSA_DecryptoButton").PerformClick(), Key(Path.Combine(keys, "公開鍵.public")), ui.Msg());
                 Assert.Equal("指定した鍵は、復号化に使用できません。", ui.Messages.Last());
                 Assert.True(ui.Form.Enabled);
 
-                ui.Run(() => ui.Get<Button>("RSA_DecryptoButton").PerformClick(), Key(Path.Combine(keys, "秘密鍵.private")), ui.Msg());
+                //既にある元のファイルをいいえで残しても、次のファイルは復号する
+                ui.Run(() => ui.Get<Button>("RSA_DecryptoButton").PerformClick(), Key(Path.Combine(keys, "秘密鍵.private")), No, ui.Msg());
                 Assert.Equal("ファイルが復号されました。", ui.Messages.Last());
                 Assert.Equal(bigBytes, File.ReadAllBytes(big));
                 Assert.Equal(smallBytes, File.ReadAllBytes(small));
-                Assert.Equal(new[] { big, small }, ui.List().OrderBy(p => p));
+                Assert.Equal(new[] { bigEnc, small }, ui.List().OrderBy(p => p));
             }
         }
     }
