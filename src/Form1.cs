@@ -1042,6 +1042,14 @@ namespace aes_rijndael
                             {
                                 fpcheck.OutOfMemoryChecker(filelist[cr]);
                             }
+                            catch (System.UnauthorizedAccessException)
+                            {
+                                fpcheck.NotAccessFileChecker(filelist[cr]);
+                            }
+                            catch (System.IO.IOException)
+                            {
+                                fpcheck.OpenFileChecker(filelist[cr]);
+                            }
                         }
                     }
                     else

@@ -62,8 +62,8 @@ namespace aes_rijndael
             try
             {
                 // Only exceptions that escape both per-file loops land in the catches below. When
-                // encrypting, a CryptographicException from any file ends the whole batch, because
-                // RSA_Encrypto catches only OutOfMemoryException.
+                // encrypting, a malformed key ends the whole batch, because RSA_Encrypto catches
+                // only memory and file access errors.
                 switch (form1.CryptoMode)
                 {
                     // true means encrypt with the key file, and false means decrypt with it.
@@ -341,6 +341,14 @@ namespace aes_rijndael
                             catch (System.OutOfMemoryException)
                             {
                                 filechecker.OutOfMemoryChecker(filelist[i]);
+                            }
+                            catch (System.UnauthorizedAccessException)
+                            {
+                                filechecker.NotAccessFileChecker(filelist[i]);
+                            }
+                            catch (System.IO.IOException)
+                            {
+                                filechecker.OpenFileChecker(filelist[i]);
                             }
                         }
                     }

@@ -139,10 +139,21 @@ namespace Security.Tests
                 ui.Run(() => ui.Get<Button>("DecryptoButton").PerformClick(), ui.Msg());
                 Assert.Equal(bytes, File.ReadAllBytes(file));
 
+                //開かれている出力先に上書きできないファイルは一覧に出て、ボタンは使えるまま
+                string held = ui.File("held.txt", 10), heldEnc = Path.ChangeExtension(held, ".enc");
+                File.WriteAllText(heldEnc, "old");
+                ui.SetList(held);
+                using (new FileStream(heldEnc, FileMode.Open, FileAccess.Read, FileShare.None))
+                {
+                    ui.Run(() => ui.Get<Button>("EncryptoButton").PerformClick(), f => Ui.Get<Button>(f, "OverWriteButton").PerformClick(), ui.Msg());
+                }
+                Assert.Equal("全てのファイルが開かれているため、アクセスできませんでした。", ui.Messages[3]);
+                Assert.True(ui.Get<Button>("EncryptoButton").Enabled);
+
                 //ドライブ未選択
                 drives.SelectedIndex = -1;
                 ui.Run(() => ui.Get<Button>("EncryptoButton").PerformClick(), ui.Msg());
-                Assert.StartsWith("鍵に使用するドライブが選択されていません", ui.Messages[3]);
+                Assert.StartsWith("鍵に使用するドライブが選択されていません", ui.Messages[4]);
             }
         }
 

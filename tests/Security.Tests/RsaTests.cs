@@ -100,6 +100,23 @@ namespace Security.Tests
                 Assert.Equal(bigBytes, File.ReadAllBytes(big));
                 Assert.Equal(smallBytes, File.ReadAllBytes(small));
                 Assert.Equal(new[] { bigEnc, small }, ui.List().OrderBy(p => p));
+
+                //開かれている出力先は一覧に出し、いいえの後の出力先がないファイルは暗号化する
+                string held = ui.File("held.txt", 10), kept = ui.File("kept.txt", 10), fresh = ui.File("fresh.txt", 10);
+                string heldEnc = Path.ChangeExtension(held, ".enc"), keptEnc = Path.ChangeExtension(kept, ".enc");
+                File.WriteAllText(heldEnc, "old");
+                File.WriteAllText(keptEnc, "old");
+                ui.SetList(held, kept, fresh);
+                MessageForm list = null;
+                using (new FileStream(heldEnc, FileMode.Open, FileAccess.Read, FileShare.None))
+                {
+                    ui.Run(() => ui.Get<Button>("RSA_EncryptoButton").PerformClick(), Key(Path.Combine(keys, "公開鍵.public")),
+                        f => Ui.Get<Button>(f, "OverWriteButton").PerformClick(), No, ui.Msg(), f => { list = (MessageForm)f; f.Close(); });
+                }
+                Assert.Contains("開かれているためアクセス出来ないファイル：\r\n" + held, list.textBox1.Text);
+                Assert.Equal("old", File.ReadAllText(keptEnc));
+                Assert.Equal(new[] { Path.ChangeExtension(fresh, ".enc"), held, kept }, ui.List().OrderBy(p => p));
+                Assert.False(ui.Form.progressBar2.Visible);
             }
         }
     }
