@@ -1253,8 +1253,8 @@ namespace aes_rijndael
                      sw.Write(publickey);
                      sw.Close();
                  }
-                 // flag becomes true if either key file was written, so the completion message
-                 // appears even when only one of the pair was saved.
+                 // flag becomes true once the public key is written; the completion message then
+                 // appears even when the user keeps the existing private key.
                  flag = true;
              }
 
@@ -1271,17 +1271,17 @@ namespace aes_rijndael
                  path = RSA_CreateKeyPath_comboBox.Text + privatekeyname;
              }
 
-             //同名ファイルがあるかどうか確認する
-             if (File.Exists(@path))
+             //同名ファイルがあるかどうか確認する（公開鍵を残した場合は秘密鍵も残すので聞かない）
+             if (flag && File.Exists(@path))
              {
                  //メッセージを表示する
                  ret = MessageBox.Show("秘密鍵：" + path + "は既に存在しています。\n上書きしますか？", "上書き確認", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
              }
 
-             // ret still holds the answer from the public key prompt when no private key file
-             // exists, but the File.Exists test alone then allows the write; when the file exists,
+             // The private key is written only with the public key written above (flag), so a
+             // kept public key never gets a private key of another pair; when the file exists,
              // the new prompt's answer decides.
-             if (ret == DialogResult.Yes || (!File.Exists(@path)))
+             if (flag && (ret == DialogResult.Yes || (!File.Exists(@path))))
              {
                  //ファイルに記録し秘密鍵を形成する
                  using (System.IO.StreamWriter sw = new System.IO.StreamWriter(@path))
@@ -1289,9 +1289,6 @@ namespace aes_rijndael
                      sw.Write(privatekey);
                      sw.Close();
                  }
-                 // Writing only the private key while keeping an older public key leaves a pair
-                 // that does not match; both files come from the same RSA instance only when both
-                 // are written in this call.
                  flag = true;
              }
  

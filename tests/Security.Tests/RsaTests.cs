@@ -46,13 +46,18 @@ namespace Security.Tests
                 Assert.Contains("<Modulus>", pubText);
                 Assert.Contains("<D>", privText);
 
-                CreateKeys(ui, ui.Dir, ui.Msg(), ui.Msg(DialogResult.No), ui.Msg(DialogResult.No));
+                //公開鍵の上書きを断ったら、秘密鍵は聞かずに残し、無いときも書かずに組を崩さない
+                CreateKeys(ui, ui.Dir, ui.Msg(), ui.Msg(DialogResult.No));
                 Assert.StartsWith("公開鍵：" + ui.Dir + "\\公開鍵.public", ui.Messages[3]);
-                Assert.StartsWith("秘密鍵：" + ui.Dir + "\\秘密鍵.private", ui.Messages[4]);
                 Assert.Equal(pubText, File.ReadAllText(pub));
                 Assert.Equal(privText, File.ReadAllText(priv));
+                File.Delete(priv);
+                CreateKeys(ui, ui.Dir, ui.Msg(), ui.Msg(DialogResult.No));
+                Assert.False(File.Exists(priv));
+                File.WriteAllText(priv, privText);
 
                 CreateKeys(ui, ui.Dir, ui.Msg(), ui.Msg(DialogResult.Yes), ui.Msg(DialogResult.Yes), ui.Msg());
+                Assert.StartsWith("秘密鍵：" + ui.Dir + "\\秘密鍵.private", ui.Messages[8]);
                 Assert.NotEqual(pubText, File.ReadAllText(pub));
                 Assert.NotEqual(privText, File.ReadAllText(priv));
 
