@@ -458,9 +458,9 @@ namespace aes_rijndael
         {
             IntPtr ogk1 = m.WParam;
 
-            // Only the wParam event code is examined; the message id is not checked, so any
-            // message whose wParam equals one of these codes refreshes the drive list.
-            switch ((DBT)ogk1.ToInt32())
+            // Only WM_DEVICECHANGE is examined, by its wParam event code; other messages can
+            // carry any wParam, which may not fit in an int.
+            switch (m.Msg == WM_DEVICECHANGE ? (DBT)ogk1.ToInt32() : 0)
             {
                 // ドライブ着脱
                 case DBT.DBT_DEVICEARRIVAL:   // ドライブを挿入
@@ -491,6 +491,8 @@ namespace aes_rijndael
         #endregion
 
         #region デバイス検出
+        private const int WM_DEVICECHANGE = 0x0219;
+
         private enum DBT : int
         {
             /// <summary>

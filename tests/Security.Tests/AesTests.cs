@@ -165,6 +165,11 @@ namespace Security.Tests
                 var drives = ui.Get<ComboBox>("DriveComboBox");
                 drives.Items.Add("Z:\\   Removable");
 
+                //デバイス変更以外のメッセージでは、wParamが同じでも大きくても一覧はそのまま
+                Ui.Call(ui.Form, "WndProc", Message.Create(ui.Form.Handle, 0, (IntPtr)0x8000, IntPtr.Zero));
+                Ui.Call(ui.Form, "WndProc", Message.Create(ui.Form.Handle, 0, (IntPtr)0xFF880000L, IntPtr.Zero));
+                Assert.Single(drives.Items);
+
                 var arrival = Message.Create(ui.Form.Handle, 0x0219, (IntPtr)0x8000, IntPtr.Zero);
                 Ui.Call(ui.Form, "WndProc", arrival);
                 Assert.Empty(drives.Items);
