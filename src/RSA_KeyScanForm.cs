@@ -208,12 +208,6 @@ namespace aes_rijndael
                     default:
                         break;
                 }
-
-                //暗号化・複合化終了後、プログレスバーを非表示にする
-                form1.progressBar1.Visible = false;
-                form1.progressBar2.Visible = false;
-                form1.label4.Visible = false;
-                form1.label5.Visible = false;
             }
             catch (System.ArgumentException)
             {
@@ -222,7 +216,7 @@ namespace aes_rijndael
                                                         MessageBoxButtons.OK,
                                                         MessageBoxIcon.Stop);
             }
-            catch (System.Security.Cryptography.CryptographicException)
+            catch (Exception ex) when (ex is System.Security.Cryptography.CryptographicException || ex is System.Security.XmlSyntaxException || ex is FormatException)
             {
                 // Clearing the box makes the user enter a key again before the next attempt.
                 DialogResult dresult = MessageBox.Show("鍵が違うか、中身が改ざんされた恐れがあります。\nファイルを復号できません。確認してください。", 
@@ -234,6 +228,14 @@ namespace aes_rijndael
                 {
                     RSA_KeyTextbox.Clear();
                 }
+            }
+            finally
+            {
+                //暗号化・複合化終了後、プログレスバーを非表示にする
+                form1.progressBar1.Visible = false;
+                form1.progressBar2.Visible = false;
+                form1.label4.Visible = false;
+                form1.label5.Visible = false;
             }
 
             //隠しただけのフォームはMonoでメイン画面を無効のまま残すので閉じる

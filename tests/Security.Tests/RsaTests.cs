@@ -106,6 +106,15 @@ namespace Security.Tests
                 Assert.Equal(smallBytes, File.ReadAllBytes(small));
                 Assert.Equal(new[] { bigEnc, small }, ui.List().OrderBy(p => p));
 
+                //壊れた鍵では暗号化せず、メッセージの後に進捗バーを隠す
+                string bad = Path.Combine(ui.Dir, "bad.public");
+                File.WriteAllText(bad, "abc");
+                ui.SetList(small);
+                ui.Run(() => ui.Get<Button>("RSA_EncryptoButton").PerformClick(), Key(bad), ui.Msg());
+                Assert.StartsWith("鍵が違うか", ui.Messages.Last());
+                Assert.False(File.Exists(smallEnc));
+                Assert.False(ui.Form.progressBar2.Visible);
+
                 //開かれている出力先は一覧に出し、いいえの後の出力先がないファイルは暗号化する
                 string held = ui.File("held.txt", 10), kept = ui.File("kept.txt", 10), fresh = ui.File("fresh.txt", 10);
                 string heldEnc = Path.ChangeExtension(held, ".enc"), keptEnc = Path.ChangeExtension(kept, ".enc");
