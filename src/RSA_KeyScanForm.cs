@@ -393,6 +393,9 @@ namespace aes_rijndael
             // これ以上の処理を行わないようにループを抜ける
             form1.OverWriteMode = 0;
 
+            //復号化したかのフラグ（前の処理の値を残さない）
+            Form1.CryptoFlag = false;
+
             for (int i = 0; i < filelist.Length; i++)
             {
                 form1.Label5_FileCount(i, filecount);

@@ -106,6 +106,10 @@ namespace Security.Tests
                 Assert.Equal(smallBytes, File.ReadAllBytes(small));
                 Assert.Equal(new[] { bigEnc, small }, ui.List().OrderBy(p => p));
 
+                //すべていいえで残したときは、復号したとは知らせない
+                ui.SetList(bigEnc);
+                ui.Run(() => ui.Get<Button>("RSA_DecryptoButton").PerformClick(), Key(Path.Combine(keys, "秘密鍵.private")), No);
+
                 //壊れた鍵では暗号化せず、メッセージの後に進捗バーを隠す
                 string bad = Path.Combine(ui.Dir, "bad.public");
                 File.WriteAllText(bad, "abc");
