@@ -1,288 +1,127 @@
 using System;
-using System.Text;
+using System.Drawing;
 using System.Windows.Forms;
-using System.Management;
-using System.Security.Cryptography;
-
 
 namespace aes_rijndael
 {
 	/// <summary>
-	/// パスワード入力フォーム
-	/// </summary>
+	/// パスワードから暗号鍵フォームの生成を行うクラス
+	/// </summary>	
 	public partial class AES_PasswordScanForm : System.Windows.Forms.Form
 	{
-		OptionData opdata = new OptionData();
-		int passlen = 6; 
+		private Form1 form1;
+		private System.ComponentModel.IContainer components;
+		private System.Windows.Forms.Label label1;
+		private System.Windows.Forms.Label label2;
+		public System.Windows.Forms.TextBox RePasswordTextbox;
+		public System.Windows.Forms.Button OK_Button;
+		public System.Windows.Forms.Button Cancel_Button;
+		public System.Windows.Forms.TextBox PasswordTextBox;
+		private System.Windows.Forms.Label label3;
 		
-		//constructor
-		public AES_PasswordScanForm(Form1 f1)
+		protected override void Dispose(bool disposing)
 		{
-			form1 = f1;
-			InitializeComponent();
-			this.label3.Text = "（半角" + passlen.ToString() + "文字以上）";
-			
-			//暗号化モード or 復号化モード (PasswordTextBox、RePasswordTextboxの制御)
-			if(form1.CryptoMode == false) {
-				//復号化モードの場合，Textboxの確認用をdisable
-				this.RePasswordTextbox.Enabled = false;
-			} else if(form1.CryptoMode == true) {
-				//暗号化モードの場合，Textboxの確認用をenable
-				this.RePasswordTextbox.Enabled = true;
+			if (disposing && components != null) {
+				components.Dispose();
 			}
-			
-			//パスワード表示モード or パスワード非表示モード (PasswordTextBox、RePasswordTextboxの制御)
-			if((bool)form1.GetOptionData("PassPrint_check")) {
-				//パスワードON
-				this.PasswordTextBox.PasswordChar = '\0'; //パスワード入力欄
-				this.RePasswordTextbox.PasswordChar = '\0'; //確認入力欄
-			} else {
-				//パスワードOFF
-				this.PasswordTextBox.PasswordChar = '*'; //パスワード入力欄
-				this.RePasswordTextbox.PasswordChar = '*'; //確認入力欄
-			}
-		} //A_P_Sform constructor end
+			base.Dispose(disposing);
+		}
 		
-		//OK_Button ClickEvent
-		void OK_Button_Click(object sender, System.EventArgs e)
+		private void InitializeComponent()
 		{
-			
-			CryptoFilePathCheck CF = new CryptoFilePathCheck();
-			string[] filepath_set = form1.GetFileFromListView();
-			
-			if(form1.CryptoMode == false) { //復号モードの場合
-				if(PasswordTextBox.Text.Length < passlen) {
-					MessageBox.Show("パスワードは" + passlen + "文字以上入力してください",
-					                "警告",
-					                MessageBoxButtons.OK,
-					                MessageBoxIcon.Warning);
-					this.PasswordTextBox.Clear();
-					this.PasswordTextBox.Focus();
-					return;
-				}
-
-				base.Visible = false;
-				
-				if(filepath_set.Length > 1) {
-					form1.progressBar1.Value = 0;
-					form1.progressBar1.Visible = true;
-					form1.label4.Visible = true;
-				}
-				
-				form1.progressBar2.Visible = true;
-				form1.progressBar2.Visible = true;
-				form1.label5.Visible = true;
-
-				CreatePassword.GetPassword(PasswordTextBox.Text);//パスワードをハッシュ化
-				filepath_set = form1.AES_Decrypto(filepath_set);
-
-				form1.ListViewFileAdd(filepath_set);
-
-				form1.label4.Visible = false;
-				form1.label5.Visible = false;
-				form1.progressBar1.Visible = false;
-				form1.progressBar2.Visible = false;
-				opdata.ApplicationClose((bool)form1.GetOptionData("SoftClose_check"));
-				base.Close(); //隠しただけのフォームはMonoでメイン画面を無効のまま残すので閉じる
-				
-			} else if (form1.CryptoMode == true){ //暗号モードの場合
-				if(PasswordTextBox.Text != RePasswordTextbox.Text) { //パスワードが一致しなかった場合。
-					MessageBox.Show("パスワードを正しく入力してください",
-					                "警告",
-					                MessageBoxButtons.OK,
-					                MessageBoxIcon.Warning);
-					this.RePasswordTextbox.Clear();
-					this.RePasswordTextbox.Focus();
-					return;
-				} else { //パスワードが一致した場合，文字数チェック
-					if(PasswordTextBox.Text.Length < passlen) {
-						MessageBox.Show("パスワードは" + passlen + "文字以上入力してください",
-						                "警告",
-						                MessageBoxButtons.OK,
-						                MessageBoxIcon.Warning);
-						this.PasswordTextBox.Clear();
-						this.RePasswordTextbox.Clear();
-						this.PasswordTextBox.Focus();
-						return;
-					} else { //文字数は規定数以上だった場合の処理
-						base.Visible = false;
-						
-						if(filepath_set.Length > 1) {
-							form1.progressBar1.Value = 0;
-							form1.progressBar1.Visible = true;
-							form1.label4.Visible = true;
-						}
-						
-						form1.progressBar2.Visible = true;
-						form1.progressBar2.Visible = true;
-						form1.label5.Visible = true;
-
-						CreatePassword.GetPassword(PasswordTextBox.Text); //パスワードをハッシュ化
-						
-						filepath_set = form1.AES_Encrypto(filepath_set);
-						form1.ListViewFileAdd(filepath_set);
-						
-						form1.label4.Visible = false;
-						form1.label5.Visible = false;
-						form1.progressBar1.Visible = false;
-						form1.progressBar2.Visible = false;
-						opdata.ApplicationClose((bool)form1.GetOptionData("SoftClose_check"));
-						base.Close(); //隠しただけのフォームはMonoでメイン画面を無効のまま残すので閉じる
-					}
-					
-				}//if end
-				
-			}//else if end
-		}//OK click event end
-		
-		//Cancel_Button ClickEvent
-		void Cancel_Button_Click(object sender, System.EventArgs e)
-		{
-			base.Close();
-		} //Cancel_Button ClickEvent end
-
-
-		//Returnキー押上イベント
-		void RePasswordTextbox_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
-		{
-			
-			//KeyDownイベントで、RETURNキーが押された場合
-			if(e.KeyData == Keys.Return) {
-			
-				CryptoFilePathCheck CF = new CryptoFilePathCheck();
-				string[] filepath_set = form1.GetFileFromListView();
-				
-				if(form1.CryptoMode == false) { //復号モードの場合
-					
-				} else if (form1.CryptoMode == true){ //暗号モードの場合
-					if(PasswordTextBox.Text != RePasswordTextbox.Text) { //パスワードが一致しなかった場合。
-						MessageBox.Show("パスワードを正しく入力してください",
-						                "警告",
-						                MessageBoxButtons.OK,
-						                MessageBoxIcon.Warning);
-						this.RePasswordTextbox.Clear();
-						this.RePasswordTextbox.Focus();
-						return;
-					} else { //パスワードが一致した場合，文字数チェック
-						if(PasswordTextBox.Text.Length < passlen) {
-							MessageBox.Show("パスワードは" + passlen + "文字以上入力してください",
-							                "警告",
-							                MessageBoxButtons.OK,
-							                MessageBoxIcon.Warning);
-							this.PasswordTextBox.Clear();
-							this.RePasswordTextbox.Clear();
-							this.PasswordTextBox.Focus();
-							return;
-						} else { //文字数は規定数以上だった場合の処理
-							base.Visible = false;
-							
-							if(filepath_set.Length > 1) {
-								form1.progressBar1.Value = 0;
-								form1.progressBar1.Visible = true;
-								form1.label4.Visible = true;
-							}
-							
-							form1.progressBar2.Visible = true;
-							form1.progressBar2.Visible = true;
-							form1.label5.Visible = true;
-							
-							CreatePassword.GetPassword(PasswordTextBox.Text); //パスワードをハッシュ化
-							
-							filepath_set = form1.AES_Encrypto(filepath_set);
-							form1.ListViewFileAdd(filepath_set);
-
-							form1.label4.Visible = false;
-							form1.label5.Visible = false;
-							form1.progressBar1.Visible = false;
-							form1.progressBar2.Visible = false;
-							opdata.ApplicationClose((bool)form1.GetOptionData("SoftClose_check"));
-							base.Close(); //隠しただけのフォームはMonoでメイン画面を無効のまま残すので閉じる
-						}//if end
-					}//if end
-					return;
-				} //else if end
-
-				//復号化モードの場合
-				if(PasswordTextBox.Text.Length < passlen) {
-					MessageBox.Show("パスワードは" + passlen + "文字以上入力してください",
-					                "警告",
-					                MessageBoxButtons.OK,
-					                MessageBoxIcon.Warning);
-					this.PasswordTextBox.Clear();
-					this.PasswordTextBox.Focus();
-					return;
-				} else {
-					base.Visible = false;
-					
-					if(filepath_set.Length > 1) {
-						form1.progressBar1.Value = 0;
-						form1.progressBar1.Visible = true;
-						form1.label4.Visible = true;
-					}
-					
-					form1.progressBar2.Visible = true;
-					form1.progressBar2.Visible = true;
-					form1.label5.Visible = true;
-					
-					CreatePassword.GetPassword(PasswordTextBox.Text);//パスワードをハッシュ化
-					filepath_set = form1.AES_Decrypto(filepath_set);
-
-					form1.ListViewFileAdd(filepath_set);
-					
-					form1.label4.Visible = false;
-					form1.label5.Visible = false;
-					form1.progressBar1.Visible = false;
-					form1.progressBar2.Visible = false;
-					opdata.ApplicationClose((bool)form1.GetOptionData("SoftClose_check"));
-					base.Close(); //隠しただけのフォームはMonoでメイン画面を無効のまま残すので閉じる
-				}
-				
-			}//if end
-			
-			
-		} //Returnキ-押上イベント end
-		
-		void PasswordTextBox_Validating(object sender, System.ComponentModel.CancelEventArgs e)
-		{
-			bool zenkaku = IsZenkaku(PasswordTextBox.Text);
-			bool hankaku = IsHankaku(PasswordTextBox.Text);
-			if (PasswordTextBox.Text.Length != 0) {
-				if (!zenkaku && !hankaku || zenkaku) {
-					
-					DialogResult btn = MessageBox.Show("全角文字は使用できません。",
-					                                   "エラー", 
-					                                   MessageBoxButtons.OK,
-					                                   MessageBoxIcon.Error);
-					if(btn == DialogResult.OK) {
-						this.PasswordTextBox.Clear();
-						this.PasswordTextBox.Focus();
-					}
-				}}//if end
-		}//PasswordTextBox_Validating end
-		
-		bool IsZenkaku(string password)
-		{
-			if(password.Length == 0)
-				return false;
-			byte[] bytePassword = System.Text.Encoding.Default.GetBytes(password);
-			if(password.Length * 2 == bytePassword.Length) {
-				return true;
-			} else {
-				return false;
-			}
-		}//IsZenkaku() end
-		
-		bool IsHankaku(string password)
-		{
-			if(password.Length == 0)
-				return false;
-			byte[] bytePassword = System.Text.Encoding.Default.GetBytes(password);
-			if(password.Length == bytePassword.Length) {
-				return true;
-			} else {
-				return false;
-			}
-		}//IsHankaku() end
-		
+			this.label1 = new System.Windows.Forms.Label();
+			this.label2 = new System.Windows.Forms.Label();
+			this.PasswordTextBox = new System.Windows.Forms.TextBox();
+			this.RePasswordTextbox = new System.Windows.Forms.TextBox();
+			this.OK_Button = new System.Windows.Forms.Button();
+			this.Cancel_Button = new System.Windows.Forms.Button();
+			this.label3 = new System.Windows.Forms.Label();
+			this.SuspendLayout();
+			// 
+			// label1
+			// 
+			this.label1.AutoSize = true;
+			this.label1.Location = new System.Drawing.Point(34, 27);
+			this.label1.Name = "label1";
+			this.label1.Size = new System.Drawing.Size(136, 12);
+			this.label1.TabIndex = 0;
+			this.label1.Text = "パスワードを入力してください";
+			// 
+			// label2
+			// 
+			this.label2.AutoSize = true;
+			this.label2.Location = new System.Drawing.Point(34, 76);
+			this.label2.Name = "label2";
+			this.label2.Size = new System.Drawing.Size(41, 12);
+			this.label2.TabIndex = 1;
+			this.label2.Text = "確認用";
+			// 
+			// PasswordTextBox
+			// 
+			this.PasswordTextBox.Location = new System.Drawing.Point(36, 42);
+			this.PasswordTextBox.Name = "PasswordTextBox";
+			this.PasswordTextBox.PasswordChar = '*';
+			this.PasswordTextBox.Size = new System.Drawing.Size(224, 19);
+			this.PasswordTextBox.TabIndex = 2;
+			this.PasswordTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.RePasswordTextbox_KeyDown);
+			this.PasswordTextBox.Validating += new System.ComponentModel.CancelEventHandler(this.PasswordTextBox_Validating);
+			// 
+			// RePasswordTextbox
+			// 
+			this.RePasswordTextbox.Location = new System.Drawing.Point(36, 91);
+			this.RePasswordTextbox.Name = "RePasswordTextbox";
+			this.RePasswordTextbox.PasswordChar = '*';
+			this.RePasswordTextbox.Size = new System.Drawing.Size(224, 19);
+			this.RePasswordTextbox.TabIndex = 3;
+			this.RePasswordTextbox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.RePasswordTextbox_KeyDown);
+			// 
+			// OK_Button
+			// 
+			this.OK_Button.Location = new System.Drawing.Point(52, 141);
+			this.OK_Button.Name = "OK_Button";
+			this.OK_Button.Size = new System.Drawing.Size(75, 23);
+			this.OK_Button.TabIndex = 4;
+			this.OK_Button.Text = "OK";
+			this.OK_Button.UseVisualStyleBackColor = true;
+			this.OK_Button.Click += new System.EventHandler(this.OK_Button_Click);
+			// 
+			// Cancel_Button
+			// 
+			this.Cancel_Button.Location = new System.Drawing.Point(169, 141);
+			this.Cancel_Button.Name = "Cancel_Button";
+			this.Cancel_Button.Size = new System.Drawing.Size(75, 23);
+			this.Cancel_Button.TabIndex = 5;
+			this.Cancel_Button.Text = "キャンセル";
+			this.Cancel_Button.UseVisualStyleBackColor = true;
+			this.Cancel_Button.Click += new System.EventHandler(this.Cancel_Button_Click);
+			// 
+			// label3
+			// 
+			this.label3.AutoSize = true;
+			this.label3.Location = new System.Drawing.Point(176, 27);
+			this.label3.Name = "label3";
+			this.label3.Size = new System.Drawing.Size(0, 12);
+			this.label3.TabIndex = 6;
+			// 
+			// AES_PasswordScanForm
+			// 
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.ClientSize = new System.Drawing.Size(292, 188);
+			this.Controls.Add(this.label3);
+			this.Controls.Add(this.Cancel_Button);
+			this.Controls.Add(this.OK_Button);
+			this.Controls.Add(this.RePasswordTextbox);
+			this.Controls.Add(this.PasswordTextBox);
+			this.Controls.Add(this.label2);
+			this.Controls.Add(this.label1);
+			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+			this.MaximizeBox = false;
+			this.Name = "AES_PasswordScanForm";
+			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+			this.Text = "パスワード入力";
+			this.ResumeLayout(false);
+			this.PerformLayout();
+		}
 	}
 }
