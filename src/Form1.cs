@@ -99,9 +99,9 @@ namespace aes_rijndael
                 this.DriveComboBox.Text = "ドライブを挿入してください";
             }
 
-            string str1 = System.Environment.GetFolderPath(System.Environment.SpecialFolder.DesktopDirectory);
-            this.RSA_CreateKeyPath_comboBox.Text = str1;
-            this.RSA_CreateKeyPath_comboBox.Items.Add(str1);
+            string desktoppath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.DesktopDirectory);
+            this.RSA_CreateKeyPath_comboBox.Text = desktoppath;
+            this.RSA_CreateKeyPath_comboBox.Items.Add(desktoppath);
         }
         #endregion
 
@@ -176,9 +176,9 @@ namespace aes_rijndael
                 if (!File.Exists(files[r]))
                 {
                     //フォルダ配下の全ファイル名を取得し
-                    string[] str1 = GetFilePath(files[r]);
+                    string[] folderfiles = GetFilePath(files[r]);
 
-                    foreach(string q in str1)
+                    foreach(string q in folderfiles)
                     {
                         //キューに追加する。
                         queue.Enqueue(q);
@@ -193,17 +193,17 @@ namespace aes_rijndael
 
             #region 修正前のループ部分
             //キューを対象に抽出し行う
-            int ogk1 = queue.Count;
+            int filecount = queue.Count;
 
             //キューからファイルを順番に取り出し、リストビューに追加する
-            string ogk2 = "\0";
+            string filepath = "\0";
 
             int i = 0;
             int j = 0;
 
-            // ogk1 is read from the queue once before the loop, because Dequeue shrinks
+            // filecount is read from the queue once before the loop, because Dequeue shrinks
             // queue.Count on every pass.
-            for (i = 0; i < ogk1; i++)
+            for (i = 0; i < filecount; i++)
             {
 
                 //リストビューにファイルの順序を出すのに使うフォルダ数
@@ -212,7 +212,7 @@ namespace aes_rijndael
                 this.CryptoParcentage(progressBar1.Value);
 
                 //キューからファイル名を抽出する。
-                ogk2 = queue.Dequeue();
+                filepath = queue.Dequeue();
 
                 // ファイル名がリストビューに追加されているアイテムと同じか判定
 
@@ -221,22 +221,22 @@ namespace aes_rijndael
                     // A match replaces the path with "\0", which marks the entry as a duplicate so
                     // it is skipped below; every listed item is compared, so the check runs in
                     // time proportional to the list size for each dropped file.
-                    if (ogk2 == ItemlistView.Items[a].Text)
+                    if (filepath == ItemlistView.Items[a].Text)
                     {
                         //ファイルが既に存在している。
-                        ogk2 = "\0";
+                        filepath = "\0";
                     }
                     //ファイルが存在していない場合、break句を通り抜ける
                 }
 
                 //ファイルが登録されていない場合、リストビューに追加する
-                if (ogk2 != "\0")
+                if (filepath != "\0")
                 {
                     //拡張子だけを抽出する
-                    string EncFileMark = Path.GetExtension(ogk2);
+                    string EncFileMark = Path.GetExtension(filepath);
 
                     //リストビューにファイル名を追加
-                    this.ItemlistView.Items.Add(ogk2);
+                    this.ItemlistView.Items.Add(filepath);
 
                     //ファイルの拡張子が.enc ならアイコンを設定する
                     if (EncFileMark == ".enc")
@@ -248,7 +248,7 @@ namespace aes_rijndael
                 //アプリケーションを常に最新状態に保つみたいだが。説明を見る限りでは意味はなさそうな。
                 System.Windows.Forms.Application.DoEvents();
                 // Progress counts the item just handled, so the bar reaches 100 with the last file.
-                this.progressBar1.Value = (i + 1) * 100 / ogk1;
+                this.progressBar1.Value = (i + 1) * 100 / filecount;
             }
 
             //最後のほうで強制的に進捗バーの表示状態を0％にする
@@ -360,11 +360,11 @@ namespace aes_rijndael
             }
             
             //カレントフォルダから取得したファイル数分の配列にファイルパスをコピーする
-            string[] ogk3 = new string[filecollection.Count];
+            string[] filepaths = new string[filecollection.Count];
 
             //指定フォルダ配下のファイルパスの文字列型配列で返す
-            filecollection.CopyTo(ogk3, 0);
-            return ogk3;
+            filecollection.CopyTo(filepaths, 0);
+            return filepaths;
         }
         #endregion
 
@@ -456,11 +456,9 @@ namespace aes_rijndael
         /// <summary>デバイスの着脱を検出する</summary>
         protected override void WndProc(ref Message m)
         {
-            IntPtr ogk1 = m.WParam;
-
             // Only WM_DEVICECHANGE is examined, by its wParam event code; other messages can
             // carry any wParam, which may not fit in an int.
-            switch (m.Msg == WM_DEVICECHANGE ? (DBT)ogk1.ToInt32() : 0)
+            switch (m.Msg == WM_DEVICECHANGE ? (DBT)m.WParam.ToInt32() : 0)
             {
                 // ドライブ着脱
                 case DBT.DBT_DEVICEARRIVAL:   // ドライブを挿入
@@ -604,8 +602,7 @@ namespace aes_rijndael
         {
             // Reads a setting by name; an unknown name throws, and callers cast the result, so the
             // setting's type must match the cast.
-            Object tmp = global::aes_rijndael.Properties.Settings.Default[control_name];
-            return tmp;
+            return global::aes_rijndael.Properties.Settings.Default[control_name];
         }
         #endregion
 
@@ -712,7 +709,6 @@ namespace aes_rijndael
         /// <summary>暗号化したパスと同じパスかを調べる</summary>
         public bool NameMatchFileChecker(string filepath, string[] filelist, int n)
         {
-            bool opflag = true;
             // The bound is inclusive, so filelist[n] (the file being processed) is compared too;
             // the result is false when the output path equals any list entry up to and including
             // the current one.
@@ -720,11 +716,10 @@ namespace aes_rijndael
             {
                 if (filepath == filelist[i])
                 {
-                    opflag = false;
-                    return opflag;
+                    return false;
                 }
             }
-            return opflag;
+            return true;
         }
 
         #region 暗号化ボタンのイベント
@@ -974,17 +969,17 @@ namespace aes_rijndael
                 if (fpcheck.EncryptoFilepathChecker(filelist[cr]))
                 {
                     //暗号ファイルの出力パスを作成する
-                    string ogk3 = EncryptoFilepathCreate(filelist[cr]);
+                    string cryptopath = EncryptoFilepathCreate(filelist[cr]);
 
                     //参照先配下のファイル名と結合したファイル名が同じかどうかを調べる
-                    if (NameMatchFileChecker(ogk3, filelist, cr))
+                    if (NameMatchFileChecker(cryptopath, filelist, cr))
                     {
                         //上書きボタン使用中いるかを調べる
                         if (overwrite_mode == 0)
                         {
                             //出力先が同ファイル名が存在しているか
                             //もし、そのファイルが存在している場合、上書きを知らせるメッセージを表示する。
-                            overwrite = File.Exists(ogk3);
+                            overwrite = File.Exists(cryptopath);
                         }
                         else if (overwrite_mode == 1)
                         {
@@ -993,7 +988,7 @@ namespace aes_rijndael
                         else if (overwrite_mode == 2)
                         {
                             overwrite_mode = 0;//「いいえ」は前のファイルだけに効かせる
-                            overwrite = File.Exists(ogk3);
+                            overwrite = File.Exists(cryptopath);
                         }
                         else if (overwrite_mode == 3)
                         {
@@ -1029,13 +1024,13 @@ namespace aes_rijndael
                         {
                             try
                             {
-                                rijmode.AESFileEncrypto(filelist[cr], ogk3, CreatePassword.hashpassword);
+                                rijmode.AESFileEncrypto(filelist[cr], cryptopath, CreatePassword.hashpassword);
 
                                 //ここで参照元のファイルを消去するの調べる
                                 opdata.FileDelete(filelist[cr], opdelflag, opdelflagB);
 
                                 //暗号化・復号化したファイルをリストビューに登録し直す
-                                filelist[cr] = ogk3;
+                                filelist[cr] = cryptopath;
 
                                 //ファイルを上書き・新規作成したのフラグを立てる
                                 cryptoflag = true;
@@ -1110,11 +1105,11 @@ namespace aes_rijndael
                     try
                     {
                         //復号ファイルの出力パスを作成する
-                        string ogk3 = DecryptoFilepathCreate(filelist[cr]);
+                        string cryptopath = DecryptoFilepathCreate(filelist[cr]);
 
 
                         //復号化
-                        ogk3 = rijmode.AESFileDecrypto(filelist[cr], ogk3, CreatePassword.hashpassword);
+                        cryptopath = rijmode.AESFileDecrypto(filelist[cr], cryptopath, CreatePassword.hashpassword);
 
                         //ここで参照元のファイルを消去するの調べる
                         if (overwrite_mode == 0 || overwrite_mode == 1)
@@ -1123,7 +1118,7 @@ namespace aes_rijndael
                         }
 
                         //暗号化・復号化したファイルをリストビューに登録し直す
-                        filelist[cr] = ogk3;
+                        filelist[cr] = cryptopath;
                     }
                     catch (System.UnauthorizedAccessException)
                     {
