@@ -56,8 +56,7 @@ namespace aes_rijndael
             OptionData opdata = new OptionData();
 
             //処理するファイル名を取得する
-            string[] filelist = new string[form1.ItemlistView.Items.Count];
-            filelist = form1.GetFileFromListView();
+            string[] filelist = form1.GetFileFromListView();
 
             try
             {
@@ -211,10 +210,10 @@ namespace aes_rijndael
             }
             catch (System.ArgumentException)
             {
-                DialogResult dresult = MessageBox.Show("鍵までのパスが指定されていません", 
-                                                        "エラー", 
-                                                        MessageBoxButtons.OK,
-                                                        MessageBoxIcon.Stop);
+                MessageBox.Show("鍵までのパスが指定されていません", 
+                                "エラー", 
+                                MessageBoxButtons.OK,
+                                MessageBoxIcon.Stop);
             }
             catch (Exception ex) when (ex is System.Security.Cryptography.CryptographicException || ex is System.Security.XmlSyntaxException || ex is FormatException)
             {
@@ -274,13 +273,13 @@ namespace aes_rijndael
                 if(filechecker.EncryptoFilepathChecker(filelist[i]))
                 {
                     //NameMatchFileChecker　メソッドの判定用の文字列操作。コンマが付くと、エラーとなるため、削除
-                    string test = form1.EncryptoFilepathCreate(filelist[i]);
+                    string cryptopath = form1.EncryptoFilepathCreate(filelist[i]);
 
                     //Overwriteファイルの作成に使用する、現在の暗号化ファイル名を記憶。
                     //err.encかc:\*.encで、エラーが発生するため。
                     //正確には、エラー回避のため、Overwriteファイルの作成名を正しくして
                     //CFilePathCheckerにOverwriteファイルを渡す。
-                    if (form1.NameMatchFileChecker(test, filelist, i))
+                    if (form1.NameMatchFileChecker(cryptopath, filelist, i))
                     {
                         // Each mode decides whether the overwrite prompt appears for this file.
                         // Mode 0 and mode 2 ask only if the target exists, and mode 2 (the last
@@ -289,7 +288,7 @@ namespace aes_rijndael
                         if (form1.OverWriteMode == 0)
                         {
                             //ファイルが存在しているか
-                            OverWrite_Flag = System.IO.File.Exists(test);
+                            OverWrite_Flag = System.IO.File.Exists(cryptopath);
                         }
                         else if (form1.OverWriteMode == 1)
                         {
@@ -299,7 +298,7 @@ namespace aes_rijndael
                         else if (form1.OverWriteMode == 2)
                         {
                             form1.OverWriteMode = 0;
-                            OverWrite_Flag = System.IO.File.Exists(test);
+                            OverWrite_Flag = System.IO.File.Exists(cryptopath);
                         }
                         else if (form1.OverWriteMode == 3)
                         {
@@ -328,14 +327,14 @@ namespace aes_rijndael
                         {
                             try
                             {
-                                cryptoselect.RSAFileEncrypto(filelist[i], test, publickey);  //暗号化を実行
+                                cryptoselect.RSAFileEncrypto(filelist[i], cryptopath, publickey);  //暗号化を実行
                                 // The original is deleted or recycled only after encryption
                                 // returned without throwing, so a failed file keeps its source.
                                 opdata.FileDelete(filelist[i], origfile_deletecheck, origfile_recyclecheck);
                                 // The list entry becomes the encrypted name only on success, and
                                 // the returned list is what refills the main list view. A skipped
                                 // or failed file keeps its original path.
-                                filelist[i] = test;
+                                filelist[i] = cryptopath;
                                 // This static flag records that at least one file was actually
                                 // processed. It is reset before the loop.
                                 Form1.CryptoFlag = true;
