@@ -954,7 +954,7 @@ namespace aes_rijndael
             bool overwrite = false;
 
             //上書き時のダイアログ状態を保存する変数
-            overwrite_mode = 0;
+            overwrite_mode = (int)OverWrite.Overwrite;
 
             //暗号化中・暗号化済みのかのフラグ
             cryptoflag = false;
@@ -975,22 +975,22 @@ namespace aes_rijndael
                     if (NameMatchFileChecker(cryptopath, filelist, cr))
                     {
                         //上書きボタン使用中いるかを調べる
-                        if (overwrite_mode == 0)
+                        if (overwrite_mode == (int)OverWrite.Overwrite)
                         {
                             //出力先が同ファイル名が存在しているか
                             //もし、そのファイルが存在している場合、上書きを知らせるメッセージを表示する。
                             overwrite = File.Exists(cryptopath);
                         }
-                        else if (overwrite_mode == 1)
+                        else if (overwrite_mode == (int)OverWrite.Skip)
                         {
                             overwrite = false;
                         }
-                        else if (overwrite_mode == 2)
+                        else if (overwrite_mode == (int)OverWrite.Confirm)
                         {
-                            overwrite_mode = 0;//「いいえ」は前のファイルだけに効かせる
+                            overwrite_mode = (int)OverWrite.Overwrite;//「いいえ」は前のファイルだけに効かせる
                             overwrite = File.Exists(cryptopath);
                         }
-                        else if (overwrite_mode == 3)
+                        else if (overwrite_mode == (int)OverWrite.Cancel)
                         {
                             // break leaves the loop, so the remaining files are neither processed
                             // nor counted in progress, yet the finish message still receives the
@@ -1020,7 +1020,7 @@ namespace aes_rijndael
 
 
                         //overwriteフラグ立ってなければ暗号化実行する
-                        if (overwrite_mode == 0 || overwrite_mode == 1)
+                        if (overwrite_mode == (int)OverWrite.Overwrite || overwrite_mode == (int)OverWrite.Skip)
                         {
                             try
                             {
@@ -1086,7 +1086,7 @@ namespace aes_rijndael
             int filelen = filelist.Length;
 
             //上書き時のダイアログ状態を保存する変数
-            overwrite_mode = 0;
+            overwrite_mode = (int)OverWrite.Overwrite;
 
             //復号化中・復号化済みのかのフラグ
             cryptoflag = false;
@@ -1112,7 +1112,7 @@ namespace aes_rijndael
                         cryptopath = rijmode.AESFileDecrypto(filelist[cr], cryptopath, CreatePassword.hashpassword);
 
                         //ここで参照元のファイルを消去するの調べる
-                        if (overwrite_mode == 0 || overwrite_mode == 1)
+                        if (overwrite_mode == (int)OverWrite.Overwrite || overwrite_mode == (int)OverWrite.Skip)
                         {
                             opdata.FileDelete(filelist[cr], opdelflag, opdelflagB);
                         }

@@ -258,7 +258,7 @@ namespace aes_rijndael
 
             // 上書き確認ウインドウの閉じるボタンを押した場合、
             // これ以上の処理を行わないようにループを抜ける
-            form1.OverWriteMode = 0;
+            form1.OverWriteMode = (int)Form1.OverWrite.Overwrite;
 
             //暗号化・複合化チェック用フラグ
             //「処理対象となるファイル」があるかどうか？
@@ -282,27 +282,27 @@ namespace aes_rijndael
                     if (form1.NameMatchFileChecker(cryptopath, filelist, i))
                     {
                         // Each mode decides whether the overwrite prompt appears for this file.
-                        // Mode 0 and mode 2 ask only if the target exists, and mode 2 (the last
-                        // file kept) turns back into mode 0. Mode 1 never asks. Mode 3 stops the
+                        // Overwrite and Confirm ask only if the target exists, and Confirm (the last
+                        // file kept) turns back into Overwrite. Skip never asks. Cancel stops the
                         // batch.
-                        if (form1.OverWriteMode == 0)
+                        if (form1.OverWriteMode == (int)Form1.OverWrite.Overwrite)
                         {
                             //ファイルが存在しているか
                             OverWrite_Flag = System.IO.File.Exists(cryptopath);
                         }
-                        else if (form1.OverWriteMode == 1)
+                        else if (form1.OverWriteMode == (int)Form1.OverWrite.Skip)
                         {
                             //ファイルが存在していた場合、上書きせずに「はい」を押したと仮定した
                             OverWrite_Flag = false;
                         }
-                        else if (form1.OverWriteMode == 2)
+                        else if (form1.OverWriteMode == (int)Form1.OverWrite.Confirm)
                         {
-                            form1.OverWriteMode = 0;
+                            form1.OverWriteMode = (int)Form1.OverWrite.Overwrite;
                             OverWrite_Flag = System.IO.File.Exists(cryptopath);
                         }
-                        else if (form1.OverWriteMode == 3)
+                        else if (form1.OverWriteMode == (int)Form1.OverWrite.Cancel)
                         {
-                            // Mode 3 leaves the file loop entirely. Later files are not touched
+                            // Cancel leaves the file loop entirely. Later files are not touched
                             // and the progress bar is not advanced, but the summary message after
                             // the loop still shows.
                             break;
@@ -323,7 +323,7 @@ namespace aes_rijndael
 
 
                         //「はい」か「すべて上書き」か確認。
-                        if (form1.OverWriteMode == 0 || form1.OverWriteMode == 1)
+                        if (form1.OverWriteMode == (int)Form1.OverWrite.Overwrite || form1.OverWriteMode == (int)Form1.OverWrite.Skip)
                         {
                             try
                             {
@@ -390,7 +390,7 @@ namespace aes_rijndael
 
             // 上書き確認ウインドウの閉じるボタンを押した場合、
             // これ以上の処理を行わないようにループを抜ける
-            form1.OverWriteMode = 0;
+            form1.OverWriteMode = (int)Form1.OverWrite.Overwrite;
 
             //復号化したかのフラグ（前の処理の値を残さない）
             Form1.CryptoFlag = false;
@@ -409,8 +409,8 @@ namespace aes_rijndael
                         result_path = cryptoselect.RSAFileDecrypto(filelist[i], result_path, privatekey);
 
                         // The encrypted source is removed only when the mode allowed writing. In
-                        // the decrypt loop, mode 3 does not stop the batch.
-                        if (form1.OverWriteMode == 0 || form1.OverWriteMode == 1)
+                        // the decrypt loop, Cancel does not stop the batch.
+                        if (form1.OverWriteMode == (int)Form1.OverWrite.Overwrite || form1.OverWriteMode == (int)Form1.OverWrite.Skip)
                         {
                             opdata.FileDelete(filelist[i], encfile_deletecheck, encfile_recyclecheck);
                         }
