@@ -28,10 +28,9 @@ namespace aes_rijndael
             string ext = Path.GetExtension(filepath);
             byte[] readbuf;
             byte[] ext2byte = System.Text.Encoding.Default.GetBytes(ext);
-            byte[] hashpassbyte = hashpass;
             aes.GenerateIV();//ファイルごとに新しいIVを使う
             byte[] ivByte = aes.IV;
-            ICryptoTransform encryptor = aes.CreateEncryptor(hashpassbyte, ivByte);
+            ICryptoTransform encryptor = aes.CreateEncryptor(hashpass, ivByte);
 
             ext2byte = encryptor.TransformFinalBlock(ext2byte, 0, ext2byte.Length);//拡張子が書き込まれたバイト配列
 
@@ -50,13 +49,13 @@ namespace aes_rijndael
 
                 try
                 {
-                    long int_progressbar_value = 0;
+                    long progressbar_value = 0;
                     while(newlength > 0)
                     {
                         readbuf = readfile.ReadBytes(10000);//10000byteずつ読み込む
                         newlength -= readbuf.Length;
-                        int_progressbar_value += readbuf.Length;
-                        form1.progressBar2.Value = (int)(int_progressbar_value * 100 / info.Length);
+                        progressbar_value += readbuf.Length;
+                        form1.progressBar2.Value = (int)(progressbar_value * 100 / info.Length);
                         readbuf = encryptor.TransformFinalBlock(readbuf, 0, readbuf.Length);
                         writefile.Write(readbuf, 0, readbuf.Length);//10000byteずつ書き込む
                         Application.DoEvents();
@@ -82,9 +81,8 @@ namespace aes_rijndael
             }
         }//AES暗号化
 
-        public string AESFileDecrypto(string filepath, string cryptopath, byte[] hasspass)
+        public string AESFileDecrypto(string filepath, string cryptopath, byte[] hashpass)
         {
-            byte[] hashpassbyte = hasspass;
             byte[] ivByte = new byte[aes.IV.Length];
             byte[] ext2byte = new byte[aes.BlockSize / 8];
             byte[] writebuf;
@@ -94,15 +92,15 @@ namespace aes_rijndael
 
             try
             {
-                long naigaibunn = readfile.Length;
+                long newlength = readfile.Length;
                 form1.progressBar2.Maximum = 100;//2GBを超えるファイルもintに収まるように百分率で表示する
                 readfile.Seek(0, SeekOrigin.Begin);
                 readfile.Read(ivByte, 0, ivByte.Length);
                 readfile.Seek(0, SeekOrigin.Current);
                 readfile.Read(ext2byte, 0, ext2byte.Length);
-                naigaibunn -= (ivByte.Length + ext2byte.Length);
+                newlength -= (ivByte.Length + ext2byte.Length);
 
-                ICryptoTransform decryptor = aes.CreateDecryptor(hashpassbyte, ivByte);
+                ICryptoTransform decryptor = aes.CreateDecryptor(hashpass, ivByte);
                 ext2byte = decryptor.TransformFinalBlock(ext2byte, 0, ext2byte.Length);
                 string ext = CheckExtension(System.Text.Encoding.Default.GetString(ext2byte));
                 cryptopath += ext;
@@ -139,24 +137,24 @@ namespace aes_rijndael
                     FileStream writefile = new FileStream(cryptopath, FileMode.Create, FileAccess.Write);
                     try
                     {
-                        long int_progressbar_value = 0;
-                        while (naigaibunn > 0)
+                        long progressbar_value = 0;
+                        while (newlength > 0)
                         {
-                            if (naigaibunn >= 10016)
+                            if (newlength >= 10016)
                             {
                                 writebuf = new byte[10016];
                             }
                             else
                             {
-                                writebuf = new byte[naigaibunn];
+                                writebuf = new byte[newlength];
                             }
 
                             readfile.Seek(0, SeekOrigin.Current);
                             readfile.Read(writebuf, 0, writebuf.Length);
 
-                            naigaibunn -= writebuf.Length;
-                            int_progressbar_value += writebuf.Length;
-                            form1.progressBar2.Value = (int)(int_progressbar_value * 100 / readfile.Length);
+                            newlength -= writebuf.Length;
+                            progressbar_value += writebuf.Length;
+                            form1.progressBar2.Value = (int)(progressbar_value * 100 / readfile.Length);
                             writebuf = decryptor.TransformFinalBlock(writebuf, 0, writebuf.Length);
                             writefile.Write(writebuf, 0, writebuf.Length);
                             Application.DoEvents();
@@ -217,13 +215,13 @@ namespace aes_rijndael
 
                 try
                 {
-                    long int_progressbar_value = 0;
+                    long progressbar_value = 0;
                     while(newlength > 0)
                     {
                         readbuf = readfile.ReadBytes(10000);//10000byteずつ読み込む
                         newlength -= readbuf.Length;
-                        int_progressbar_value += readbuf.Length;
-                        form1.progressBar2.Value = (int)(int_progressbar_value * 100 / info.Length);
+                        progressbar_value += readbuf.Length;
+                        form1.progressBar2.Value = (int)(progressbar_value * 100 / info.Length);
                         readbuf = encryptor.TransformFinalBlock(readbuf, 0, readbuf.Length);
                         writefile.Write(readbuf, 0, readbuf.Length);//10000byteずつ書き込む
                         Application.DoEvents();
@@ -263,7 +261,7 @@ namespace aes_rijndael
 
             try
             {
-                long naigaibunn = readfile.Length; 
+                long newlength = readfile.Length; 
                 form1.progressBar2.Maximum = 100;//2GBを超えるファイルもintに収まるように百分率で表示する
                 readfile.Seek(0, SeekOrigin.Begin);
                 readfile.Read(ivByte, 0, ivByte.Length);
@@ -271,7 +269,7 @@ namespace aes_rijndael
                 readfile.Read(ext2byte, 0, ext2byte.Length);
                 readfile.Seek(0, SeekOrigin.Current);
                 readfile.Read(aeskeyencbyte, 0, aeskeyencbyte.Length);
-                naigaibunn -= (ivByte.Length + ext2byte.Length + aeskeyencbyte.Length);
+                newlength -= (ivByte.Length + ext2byte.Length + aeskeyencbyte.Length);
             
                 aeskeybyte = rsa.Decrypt(aeskeyencbyte, false);
                 ICryptoTransform decryptor = aes.CreateDecryptor(aeskeybyte, ivByte);
@@ -312,24 +310,24 @@ namespace aes_rijndael
                     FileStream writefile = new FileStream(cryptopath, FileMode.Create, FileAccess.Write);
                     try
                     {
-                        long int_progressbar_value = 0;
-                        while (naigaibunn > 0)
+                        long progressbar_value = 0;
+                        while (newlength > 0)
                         {
-                            if (naigaibunn >= 10016)
+                            if (newlength >= 10016)
                             {
                                 readbuf = new byte[10016];
                             }
                             else
                             {
-                                readbuf = new byte[naigaibunn];
+                                readbuf = new byte[newlength];
                             }
                         
                             readfile.Seek(0, SeekOrigin.Current);
                             readfile.Read(readbuf, 0, readbuf.Length);
 
-                            naigaibunn -= readbuf.Length;
-                            int_progressbar_value += readbuf.Length;
-                            form1.progressBar2.Value = (int)(int_progressbar_value * 100 / readfile.Length);
+                            newlength -= readbuf.Length;
+                            progressbar_value += readbuf.Length;
+                            form1.progressBar2.Value = (int)(progressbar_value * 100 / readfile.Length);
                             readbuf = decryptor.TransformFinalBlock(readbuf, 0, readbuf.Length);
                             writefile.Write(readbuf, 0, readbuf.Length);
                             Application.DoEvents();
