@@ -79,49 +79,42 @@ namespace aes_rijndael
         //暗号化するファイルのパスのチェック
         public bool EncryptoFilepathChecker(string filepath)
         {
-            bool check_flag = true;
             string ext = Path.GetExtension(filepath);
             //存在しているかどうか
             if (!File.Exists(filepath))
             {
                 notfoundfile_que.Enqueue(filepath);
-                check_flag = false;
-                return check_flag;
+                return false;
             }
             //隠しファイル
             else if ((File.GetAttributes(filepath) & FileAttributes.Hidden) == FileAttributes.Hidden)
             {
                 hiddenfile_que.Enqueue(filepath);
-                check_flag = false;
-                return check_flag;
+                return false;
             }
             //システムファイル
             else if ((File.GetAttributes(filepath) & FileAttributes.System) == FileAttributes.System)
             {
                 sysfile_que.Enqueue(filepath);
-                check_flag = false;
-                return check_flag;
+                return false;
             }
             //拡張子が.encであるかどうか
             else if (ext == ".enc")
             {
                 encfile_que.Enqueue(filepath);
-                check_flag = false;
-                return check_flag;
+                return false;
             }
             //拡張子が.sysであるかどうか
             else if (ext == ".sys")
             {
                 sysfile_que.Enqueue(filepath);
-                check_flag = false;
-                return check_flag;
+                return false;
             }
             //拡張子が.bcfであるかどうか
             else if (ext == ".bcf")
             {
                 bcffile_que.Enqueue(filepath);
-                check_flag = false;
-                return check_flag;
+                return false;
             }
             //処理するファイルが他のプロセスに開かれているかどうか
             try
@@ -132,45 +125,39 @@ namespace aes_rijndael
             catch (UnauthorizedAccessException)
             {
                 notaccessfile_que.Enqueue(filepath);
-                check_flag = false;
-                return check_flag;
+                return false;
             }
             catch (IOException)
             {
                 openfile_que.Enqueue(filepath);
-                check_flag = false;
-                return check_flag;
+                return false;
             }
-            return check_flag;
+            return true;
         }
 
         //復号化するファイルのパスのチェック
         public bool DecryptoFilepathChecker(string filepath)
         {
-            bool check_flag = true;
             string ext = Path.GetExtension(filepath);
             //存在しているかどうか
             if (!File.Exists(filepath))
             {
                 notfoundfile_que.Enqueue(filepath);
-                check_flag = false;
-                return check_flag;
+                return false;
             }
             //隠しファイルか
             else if ((File.GetAttributes(filepath) & FileAttributes.Hidden) == FileAttributes.Hidden)
             {
                 hiddenfile_que.Enqueue(filepath);
-                check_flag = false;
-                return check_flag;
+                return false;
             }
             //暗号化されているかどうか
             else if (ext != ".enc")
             {
                 notencfile_que.Enqueue(filepath);
-                check_flag = false;
-                return check_flag;
+                return false;
             }
-            return check_flag;
+            return true;
         }
 
         //正常に暗号化されているかどうかをチェックする
@@ -260,143 +247,142 @@ namespace aes_rijndael
         //暗号化・複合化ができなかったファイルをリスト形式ですべて表示する//
         private void ErrorPathList()
         {
-            int i, j, k, l, m, n, o, p, q, r, s;
-            i = encfile_que.Count;
-            j = sysfile_que.Count;
-            k = notencfile_que.Count;
-            l = notfoundfile_que.Count;
-            m = notaccessfile_que.Count;
-            n = notmachkeyfile_que.Count;
-            o = bcffile_que.Count;
-            p = openfile_que.Count;
-            q = hiddenfile_que.Count;
-            r = namemachfile_que.Count;
-            s = outofmemoryfile_que.Count;
+            int encfile_count = encfile_que.Count;
+            int sysfile_count = sysfile_que.Count;
+            int notencfile_count = notencfile_que.Count;
+            int notfoundfile_count = notfoundfile_que.Count;
+            int notaccessfile_count = notaccessfile_que.Count;
+            int notmachkeyfile_count = notmachkeyfile_que.Count;
+            int bcffile_count = bcffile_que.Count;
+            int openfile_count = openfile_que.Count;
+            int hiddenfile_count = hiddenfile_que.Count;
+            int namemachfile_count = namemachfile_que.Count;
+            int outofmemoryfile_count = outofmemoryfile_que.Count;
 
             MessageForm messageform = new MessageForm();
 
             messageform.label1.Text = "以下のファイルが処理できませんでした。";
 
             //暗号化されているファイルを表示する**********
-            if (i > 0)
+            if (encfile_count > 0)
             {
                 messageform.textBox1.Text += "既に暗号化されたファイル：\r\n";
-                for (int t = 0; t < i; t++)
+                for (int t = 0; t < encfile_count; t++)
                 {
                     messageform.textBox1.Text += encfile_que.Dequeue() + "\r\n";
                 } messageform.textBox1.Text += "\r\n";
-                messageform.textBox2.Text += "暗号化されてたファイルが " + i + " 個ありました。" + "\r\n";
+                messageform.textBox2.Text += "暗号化されてたファイルが " + encfile_count + " 個ありました。" + "\r\n";
             }
 
             //システムファイルを表示する**********
-            if (j > 0)
+            if (sysfile_count > 0)
             {
                 messageform.textBox1.Text += "システムファイル：\r\n";
-                for (int t = 0; t < j; t++)
+                for (int t = 0; t < sysfile_count; t++)
                 {
                     messageform.textBox1.Text += sysfile_que.Dequeue() + "\r\n";
                 } messageform.textBox1.Text += "\r\n";
-                messageform.textBox2.Text += "システムファイルが " + j + " 個ありました。" + "\r\n";
+                messageform.textBox2.Text += "システムファイルが " + sysfile_count + " 個ありました。" + "\r\n";
             }
 
             //見つからないファイルを表示する**********
-            if (l > 0)
+            if (notfoundfile_count > 0)
             {
                 messageform.textBox1.Text += "見つからないファイル：\r\n";
-                for (int t = 0; t < l; t++)
+                for (int t = 0; t < notfoundfile_count; t++)
                 {
                     messageform.textBox1.Text += notfoundfile_que.Dequeue() + "\r\n";
                 } messageform.textBox1.Text += "\r\n";
-                messageform.textBox2.Text += "見つからないファイルが " + l + " 個ありました。" + "\r\n";
+                messageform.textBox2.Text += "見つからないファイルが " + notfoundfile_count + " 個ありました。" + "\r\n";
             }
 
             //暗号化されていないファイルを表示する**********
-            if (k > 0)
+            if (notencfile_count > 0)
             {
                 messageform.textBox1.Text += "暗号化されていないファイル：\r\n";
-                for (int t = 0; t < k; t++)
+                for (int t = 0; t < notencfile_count; t++)
                 {
                     messageform.textBox1.Text += notencfile_que.Dequeue() + "\r\n";
                 } messageform.textBox1.Text += "\r\n";
-                messageform.textBox2.Text += "暗号化されていないファイルが " + k + " 個ありました。" + "\r\n";
+                messageform.textBox2.Text += "暗号化されていないファイルが " + notencfile_count + " 個ありました。" + "\r\n";
             }
 
             //開かれているためアクセスできないファイルを表示する**********
-            if (p > 0)
+            if (openfile_count > 0)
             {
                 messageform.textBox1.Text += "開かれているためアクセス出来ないファイル：\r\n";
-                for (int t = 0; t < p; t++)
+                for (int t = 0; t < openfile_count; t++)
                 {
                     messageform.textBox1.Text += openfile_que.Dequeue() + "\r\n";
                 } messageform.textBox1.Text += "\r\n";
-                messageform.textBox2.Text += "開かれているためアクセスできないファイルが " + p + " 個ありました。" + "\r\n";
+                messageform.textBox2.Text += "開かれているためアクセスできないファイルが " + openfile_count + " 個ありました。" + "\r\n";
             }
 
             //アクセスできないファイルを表示する**********
-            if (m > 0)
+            if (notaccessfile_count > 0)
             {
                 messageform.textBox1.Text += "アクセス出来ないファイル：\r\n";
-                for (int t = 0; t < m; t++)
+                for (int t = 0; t < notaccessfile_count; t++)
                 {
                     messageform.textBox1.Text += notaccessfile_que.Dequeue() + "\r\n";
                 } messageform.textBox1.Text += "\r\n";
-                messageform.textBox2.Text += "アクセスできないファイルが " + m + " 個ありました。" + "\r\n";
+                messageform.textBox2.Text += "アクセスできないファイルが " + notaccessfile_count + " 個ありました。" + "\r\n";
             }
 
             //同名のファイルを表示する**********
-            if (r > 0)
+            if (namemachfile_count > 0)
             {
                 messageform.textBox1.Text += "同名のファイル：\r\n";
-                for (int t = 0; t < r; t++)
+                for (int t = 0; t < namemachfile_count; t++)
                 {
                     messageform.textBox1.Text += namemachfile_que.Dequeue() + "\r\n";
                 } messageform.textBox1.Text += "\r\n";
-                messageform.textBox2.Text += "同名のファイルが " + r + " 個ありました。" + "\r\n";
+                messageform.textBox2.Text += "同名のファイルが " + namemachfile_count + " 個ありました。" + "\r\n";
                 messageform.textBox2.Text += "拡張子変更後に同名のファイルに上書きされてしまいます。" + "\r\n";
             }
 
             //メモリを超えたサイズの大きなファイルを表示する**********
-            if (s > 0)
+            if (outofmemoryfile_count > 0)
             {
                 messageform.textBox1.Text += "サイズが大きいファイル：\r\n";
-                for (int t = 0; t < s; t++)
+                for (int t = 0; t < outofmemoryfile_count; t++)
                 {
                     messageform.textBox1.Text += outofmemoryfile_que.Dequeue() + "\r\n";
                 } messageform.textBox1.Text += "\r\n";
-                messageform.textBox2.Text += "メモリを確保できないサイズの大きいファイルが " + s + " 個ありました。" + "\r\n";
+                messageform.textBox2.Text += "メモリを確保できないサイズの大きいファイルが " + outofmemoryfile_count + " 個ありました。" + "\r\n";
             }
 
             //鍵が間違っているファイルを表示する**********
-            if (n > 0)
+            if (notmachkeyfile_count > 0)
             {
                 messageform.textBox1.Text += "鍵が間違っているファイル：\r\n";
-                for (int t = 0; t < n; t++)
+                for (int t = 0; t < notmachkeyfile_count; t++)
                 {
                     messageform.textBox1.Text += notmachkeyfile_que.Dequeue() + "\r\n";
                 } messageform.textBox1.Text += "\r\n";
-                messageform.textBox2.Text += "鍵が間違っているファイルが " + n + " 個ありました。" + "\r\n";
+                messageform.textBox2.Text += "鍵が間違っているファイルが " + notmachkeyfile_count + " 個ありました。" + "\r\n";
             }
 
             //ブリーフケース内のファイルを表示する**********
-            if (o > 0)
+            if (bcffile_count > 0)
             {
                 messageform.textBox1.Text += "ブリーフケース内のファイル：\r\n";
-                for (int t = 0; t < o; t++)
+                for (int t = 0; t < bcffile_count; t++)
                 {
                     messageform.textBox1.Text += bcffile_que.Dequeue() + "\r\n";
                 } messageform.textBox1.Text += "\r\n";
-                messageform.textBox2.Text += "ブリーフケース内のファイルが " + o + " 個ありました。" + "\r\n";
+                messageform.textBox2.Text += "ブリーフケース内のファイルが " + bcffile_count + " 個ありました。" + "\r\n";
             }
 
             //隠しファイルを表示する**********
-            if (q > 0)
+            if (hiddenfile_count > 0)
             {
                 messageform.textBox1.Text += "隠しファイル：\r\n";
-                for (int t = 0; t < q; t++)
+                for (int t = 0; t < hiddenfile_count; t++)
                 {
                     messageform.textBox1.Text += hiddenfile_que.Dequeue() + "\r\n";
                 } messageform.textBox1.Text += "\r\n";
-                messageform.textBox2.Text += "隠しファイルが " + q + " 個ありました。" + "\r\n";
+                messageform.textBox2.Text += "隠しファイルが " + hiddenfile_count + " 個ありました。" + "\r\n";
             }
             messageform.ShowDialog();
             messageform.Dispose();
