@@ -47,7 +47,6 @@ namespace aes_rijndael
 		void OK_Button_Click(object sender, System.EventArgs e)
 		{
 			
-			CryptoFilePathCheck CF = new CryptoFilePathCheck();
 			string[] filepath_set = form1.GetFileFromListView();
 			
 			if(form1.CryptoMode == false) { //復号モードの場合
@@ -149,7 +148,6 @@ namespace aes_rijndael
 			//KeyDownイベントで、RETURNキーが押された場合
 			if(e.KeyData == Keys.Return) {
 			
-				CryptoFilePathCheck CF = new CryptoFilePathCheck();
 				string[] filepath_set = form1.GetFileFromListView();
 				
 				if(form1.CryptoMode == false) { //復号モードの場合

@@ -731,7 +731,6 @@ namespace aes_rijndael
             cryptingflag = false;
 
             OptionData opdata = new OptionData();
-            OptionForm opform = new OptionForm(this);
 
             // The folder check applies only when output does not go beside the source file; an
             // empty folder setting fails Directory.Exists, so encryption is refused here even
@@ -840,7 +839,6 @@ namespace aes_rijndael
             cryptingflag = false;
 
             OptionData opdata = new OptionData();
-            OptionForm opform = new OptionForm(this);
 
             if (!Directory.Exists((string)GetOptionData("CreateDecFilePath")) && (bool)GetOptionData("CurrentDecSava_check") == false)
             {
@@ -1319,8 +1317,6 @@ namespace aes_rijndael
         {
             cryptingflag = false;
 
-            OptionForm opform = new OptionForm(this);
-
             if (!Directory.Exists((string)GetOptionData("CreateEncFilePath")) && (bool)GetOptionData("CurrentEncSava_check") == false)
             {
                 cryptingflag = true;
@@ -1336,7 +1332,6 @@ namespace aes_rijndael
                 //ファイルの暗号化を開始する
                 GetAllControls(this, false);
 
-                OptionData opdata = new OptionData();
                 RSA_KeyScanForm rsakeyscan = new RSA_KeyScanForm(this);
                 rsakeyscan.ShowDialog();
 
@@ -1357,8 +1352,6 @@ namespace aes_rijndael
         private void RSA_DecryptoButton_Click(object sender, EventArgs e)
         {
             cryptingflag = false;
-            
-            OptionForm opform = new OptionForm(this);
 
             if (!Directory.Exists((string)GetOptionData("CreateDecFilePath")) && (bool)GetOptionData("CurrentDecSava_check") == false)
             {
