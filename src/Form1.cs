@@ -158,7 +158,7 @@ namespace aes_rijndael
         {
             // Controls other than the list and progress labels are disabled during the drop, and
             // re-enabled at the end; an exception in between leaves them disabled.
-            this.GetAllControls(this, false);
+            this.SetControlsEnabled(this, false);
 
             //プログレスバー・ラベルを表示する。
             this.progressBar1.Visible = true;
@@ -254,7 +254,7 @@ namespace aes_rijndael
             //最後のほうで強制的に進捗バーの表示状態を0％にする
             this.progressBar1.Visible = false;
             this.label4.Visible = false;
-            this.GetAllControls(this, true);
+            this.SetControlsEnabled(this, true);
             queue.Clear();
             queue.TrimExcess();
             this.label3.Text = "ファイル数：" + this.ItemlistView.Items.Count;
@@ -565,7 +565,7 @@ namespace aes_rijndael
 
         #region グループボックスの中にあるコントロールの有効状態にする
         /// <summary>グループボックスの中にあるコントロールの有効状態にする</summary>
-        public void GetAllControls(System.Windows.Forms.Control thisform, bool flag)
+        public void SetControlsEnabled(System.Windows.Forms.Control thisform, bool flag)
         {
 
             foreach (System.Windows.Forms.Control ctr in thisform.Controls)
@@ -745,7 +745,7 @@ namespace aes_rijndael
 
             if (ItemlistView.Items.Count != 0)
             {
-                GetAllControls(this, false);
+                SetControlsEnabled(this, false);
                
                 //暗号化モードに設定する
                 cryptomode = true;
@@ -820,7 +820,7 @@ namespace aes_rijndael
                 }
                 // This re-enable runs after both the USB and password branches, including after
                 // caught exceptions.
-                GetAllControls(this, true);
+                SetControlsEnabled(this, true);
                 
             }
             else
@@ -852,7 +852,7 @@ namespace aes_rijndael
                 //復号化モードに設定する
                 cryptomode = false;
 
-                GetAllControls(this, false);
+                SetControlsEnabled(this, false);
 
                 //USBメモリ鍵生成モードのとき
                 if (USBradioButton1.Checked == true)
@@ -918,7 +918,7 @@ namespace aes_rijndael
                     AES_PasswordScanForm AES_PasswordInput = new AES_PasswordScanForm(this);
                     AES_PasswordInput.ShowDialog();
                 }
-                GetAllControls(this, true);
+                SetControlsEnabled(this, true);
                 
             }
             else
@@ -1150,7 +1150,7 @@ namespace aes_rijndael
             //処理中かどうかを判別するboolean変数
             cryptingflag = false;
 
-            this.GetAllControls(this, false);
+            this.SetControlsEnabled(this, false);
             progressBar1.Value = 0;
 
             // The folder is checked before the keys are generated; a missing folder returns with
@@ -1159,7 +1159,7 @@ namespace aes_rijndael
             {
                 cryptingflag = true;
                 MessageBox.Show("鍵ペアの作成先フォルダ" + RSA_CreateKeyPath_comboBox.Text + "が存在していません。\n確認してください。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                this.GetAllControls(this, true);
+                this.SetControlsEnabled(this, true);
                 return;
             }
 
@@ -1182,7 +1182,7 @@ namespace aes_rijndael
             this.label4.Visible = false;
             this.progressBar1.Visible = false;
 
-            this.GetAllControls(this, true);
+            this.SetControlsEnabled(this, true);
             cryptingflag = true;
         }
         #endregion
@@ -1330,7 +1330,7 @@ namespace aes_rijndael
                 cryptomode = true;
 
                 //ファイルの暗号化を開始する
-                GetAllControls(this, false);
+                SetControlsEnabled(this, false);
 
                 RSA_KeyScanForm rsakeyscan = new RSA_KeyScanForm(this);
                 rsakeyscan.ShowDialog();
@@ -1343,7 +1343,7 @@ namespace aes_rijndael
             cryptingflag = true;
 
 
-            GetAllControls(this, true);
+            SetControlsEnabled(this, true);
         }
         #endregion
 
@@ -1366,7 +1366,7 @@ namespace aes_rijndael
 
                 cryptomode = false;
 
-                GetAllControls(this, false);
+                SetControlsEnabled(this, false);
 
                 RSA_KeyScanForm rsakeyscan = new RSA_KeyScanForm(this);
                 rsakeyscan.ShowDialog();
@@ -1377,7 +1377,7 @@ namespace aes_rijndael
             }
             cryptingflag = true;
 
-            GetAllControls(this, true);
+            SetControlsEnabled(this, true);
         }
         #endregion
 
