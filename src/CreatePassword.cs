@@ -20,9 +20,9 @@ namespace aes_rijndael
 			string win32_LDPath = "Win32_LogicalDisk='" + drive + ":'";
 			string PDID = null;
 			ManagementObject hd = new ManagementObject(win32_LDPath);
-			foreach(ManagementObject b in hd.GetRelated("Win32_DiskPartition")) {
-				foreach(ManagementObject c in b.GetRelated("Win32_DiskDrive")) {
-					PDID = c["PNPDeviceID"].ToString();
+			foreach(ManagementObject partition in hd.GetRelated("Win32_DiskPartition")) {
+				foreach(ManagementObject diskdrive in partition.GetRelated("Win32_DiskDrive")) {
+					PDID = diskdrive["PNPDeviceID"].ToString();
 					byte[] tempPDID_byte = System.Text.Encoding.Default.GetBytes(PDID);
 					hashpassword = new SHA256Managed().ComputeHash(tempPDID_byte);
 				} //1st foreach end

@@ -1191,9 +1191,6 @@ namespace aes_rijndael
         /// <summary>鍵ペアを生成する</summary>
         public void RSA_CreateKeyPair()
         {
-            //鍵ペアに保存するパラメータ
-            CspParameters param = new CspParameters();
-
             //鍵の生成に成功したかをの結果を保存する変数
             bool flag = false;
 
